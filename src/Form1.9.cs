@@ -261,5 +261,28 @@ namespace fontSearchRiceStringBulder
 
 
         }
+
+        /// <summary>
+        /// Moves the reph markers that ttt3 leaves to the front. A consonant from ttt3's list, bare
+        /// or followed by ा, ी, ु, ू, ृ or ं, and then three ར markers gets "र्" in front instead:
+        /// "धमརརར" becomes "धर्म" and "कामाརརར" becomes "कार्मा".
+        /// </summary>
+        public void ttt4()
+        {
+            string[] consonants = {
+                "क", "ख", "ग", "घ", "ङ", "च", "छ", "ज", "झ", "ञ", "ट", "ठ", "ड", "ढ", "ण", "त",
+                "थ", "द", "ध", "न", "ऩ", "प", "फ", "ब", "भ", "म", "य", "र", "ऱ", "ल", "ळ", "ऴ",
+                "व", "श", "ष", "स", "ह", "क़", "ख़", "ग़", "ज़", "ड़", "ढ़", "फ़", "य़" };
+            string[] signs = { "", "ा", "ी", "ु", "ू", "ृ", "ं" };
+            var aaaa = new StringBuilder(this.richTextBox2.Text);
+            foreach (string consonant in consonants)
+            {
+                foreach (string sign in signs)
+                {
+                    aaaa.Replace(consonant + sign + "རརར", "र्" + consonant + sign);
+                }
+            }
+            richTextBox2.Text = aaaa.ToString();
+        }
     }
 }
