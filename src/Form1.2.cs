@@ -4,8 +4,6 @@ using System.Drawing.Text;
 using System.Text;
 using System.Windows.Forms;
 
-using openHelp;
-using ManageIniFiles;
 using CenteredMessageboxDemo;
 namespace fontSearchRiceStringBulder
 {

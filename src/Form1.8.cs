@@ -511,13 +511,6 @@ namespace fontSearchRiceStringBulder
 
         //--------------------------------chanakya font convert End----------------------
 
-        private void button9_Click(object sender, EventArgs e)
-        {
-            SinhalaFonts lab = new SinhalaFonts();
-            richTextBox2.Text = lab.ConvertTextToSinhala(richTextBox1.Text);
-
-        }
-
 
 
         /// <summary>

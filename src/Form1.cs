@@ -6,6 +6,7 @@ namespace fontSearchRiceStringBulder
     using System.Threading;
     using System.Windows.Forms;
     using fontSearchRiceStringBulder.Properties;
+    using MessageBoxManaged;
 
 
     public partial class Form1 : Form
