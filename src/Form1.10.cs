@@ -155,6 +155,7 @@ namespace fontSearchRiceStringBulder
                 this.richTextBox2.SelectionBackColor = System.Drawing.Color.FromArgb(204, 255, 255);
 
                 this.richTextBox2.SelectedText = textBox1.Text;
+                x++;
 
                 // The next search starts after the inserted text, not after the old match, so a
                 // replacement that contains s is not found again. A match at 10 replaced by "abc"
@@ -166,8 +167,6 @@ namespace fontSearchRiceStringBulder
                     s_start = this.richTextBox2.Find(s, s_end, findOptions);
                 else
                     break;
-
-                x++;
             }
             MessageBox.Show(x.ToString());
         }
