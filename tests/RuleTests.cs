@@ -1,0 +1,29 @@
+using Xunit;
+
+namespace fontSearchRiceStringBulder.Tests
+{
+    public class RuleTests
+    {
+        [Fact]
+        public void TheCleanUpPassesRunInOrder()
+        {
+            using (Form1 form = Dialogs.Open())
+            {
+                // ttt moves ि behind क before ttt3 takes the marker after it; "+" goes after each of
+                // the first three passes.
+                form.richTextBox2.Text = "िक+རརར";
+
+                form.all();
+
+                Assert.Equal("र्कि", form.richTextBox2.Text);
+            }
+        }
+
+        [Fact]
+        public void Translet1RowsSeeTheOutputOfTheRowsBefore()
+        {
+            // K gives ྭ, which a later row turns into ྜྲ; I keeps its first row's ྙ.
+            Assert.Equal("ྜྲྙ", new Translet1().ConvertTextToLTibetan("KI"));
+        }
+    }
+}
