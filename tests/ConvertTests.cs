@@ -34,6 +34,25 @@ namespace fontSearchRiceStringBulder.Tests
         }
 
         [Fact]
+        public void TextInAnotherFontIsMarkedRedAndCopiedUncounted()
+        {
+            string before = null;
+            using (Form1 form = Dialogs.Open())
+            using (var dialogs = new Dialogs().Answer(DialogResult.Yes).Answer(DialogResult.OK, () => before = form.richTextBox2.Text))
+            {
+                Dialogs.Get<ToolStripComboBox>(form, "toolStripComboBox2").Text = "LTibetan";
+                form.richTextBox1.Rtf = Dialogs.Rtf("DejaVu Sans", "Q-M-");
+
+                Dialogs.Get<ToolStripButton>(form, "toolStripButton6").PerformClick();
+
+                Assert.Equal("Q-M-", before.TrimEnd('\n'));
+                Assert.EndsWith(" 0", Dialogs.Get<Label>(form, "label1").Text);
+                form.richTextBox1.Select(0, 4);
+                Assert.Equal(Color.Red, form.richTextBox1.SelectionColor);
+            }
+        }
+
+        [Fact]
         public void NoLeavesBothPanesAlone()
         {
             using (Form1 form = Dialogs.Open())
