@@ -48,6 +48,10 @@ namespace fontSearchRiceStringBulder
                 if (myFontfamily.Name.Equals("LTibetan"))
                 {
 
+                    // Each Replace works on the result of the ones before it, so this rule comes
+                    // first: the ྭ that later rules put out for K, ˚ and U+F8FF, and the ྭ inside
+                    // the ྟྭ from ˆ, stay as they are.
+                    Tshegs1.Replace("ྭ", "ྜྲ");
                     Tshegs1.Replace("?", "ཧྲ");
                     Tshegs1.Replace("/u02DC", "ཧྱ");
                     Tshegs1.Replace("ChrW(&H201C)", "ྡ");
@@ -291,11 +295,6 @@ namespace fontSearchRiceStringBulder
                     Tshegs1.Replace("≥", "ྵྲ");
                     Tshegs1.Replace("◊", "ྡྲ");
                     Tshegs1.Replace("\uF002", "ཌྱ");
-                    // Each Replace works on the result of the ones before it, so this rule also
-                    // rewrites the ྭ that earlier rules put out for K, ˚ and the ChrW(&HF8FF) key,
-                    // and the ྭ inside the ྟྭ from ˆ. All of them end up as ྜྲ. Any new rule whose
-                    // output contains ྭ has to go after this line, or it will be rewritten too.
-                    Tshegs1.Replace("ྭ", "ྜྲ");
                     Tshegs1.Replace("’", "རྣ");
                     Tshegs1.Replace("“", "ྡ");
                     Tshegs1.Replace("‘", "ྣ");
@@ -311,6 +310,9 @@ namespace fontSearchRiceStringBulder
                     {
 
 
+                        // As in the LTibetan table, this runs before the K, ˚, ˆ and U+F8FF
+                        // rules, so the ྭ they produce is kept.
+                        Tshegs1.Replace("ྭ", "ྜྲ");
                         Tshegs1.Replace("?", "ཧྲ");
                         Tshegs1.Replace("ﬁ", "ྚྲ");
                         Tshegs1.Replace("/u02DC", "ཧྱ");
@@ -552,9 +554,6 @@ namespace fontSearchRiceStringBulder
                         Tshegs1.Replace("≥", "ྵྲ");
                         Tshegs1.Replace("◊", "ྡྲ");
                         Tshegs1.Replace("\uF002", "ཌྱ");
-                        // As in the LTibetan table, this runs after the K, ˚, ˆ and ChrW(&HF8FF)
-                        // rules, so the ྭ they produce is turned into ྜྲ here as well.
-                        Tshegs1.Replace("ྭ", "ྜྲ");
                         Tshegs1.Replace("’", "རྣ");
                         Tshegs1.Replace("“", "ྡ");
                         Tshegs1.Replace("‘", "ྣ");

@@ -111,6 +111,7 @@ namespace fontSearchRiceStringBulder
                         // that output as well, and moving a line can change the result. Tibetan
                         // outputs are outside the ASCII and Latin-1 keys, so most later lines
                         // leave them alone.
+                        sb.Replace("ྭ", "ྜྲ");
                         sb.Replace("?", "ཧྲ");
                         sb.Replace("ChrW(&H201C)", "ྡ");
                         sb.Replace("ChrW(&H201D)", "རྡ");
@@ -357,7 +358,6 @@ namespace fontSearchRiceStringBulder
                         sb.Replace("≥", "ྵྲ");
                         sb.Replace("◊", "ྡྲ");
                         sb.Replace("\uF002", "ཌྱ");
-                        sb.Replace("ྭ", "ྜྲ");
                         sb.Replace("’", "རྣ");
                         sb.Replace("“", "ྡ");
                         sb.Replace("μ", "ྷ");
@@ -685,6 +685,7 @@ namespace fontSearchRiceStringBulder
                                 StringBuilder sb = new StringBuilder(fabCompo);
 
 
+                                sb.Replace("ྭ", "ྜྲ");
                                 sb.Replace("?", "ཧྲ");
                                 sb.Replace("ChrW(&H201C)", "ྡ");
                                 sb.Replace("ChrW(&H201D)", "རྡ");
@@ -923,7 +924,6 @@ namespace fontSearchRiceStringBulder
                                 sb.Replace("≥", "ྵྲ");
                                 sb.Replace("◊", "ྡྲ");
                                 sb.Replace("\uF002", "ཌྱ");
-                                sb.Replace("ྭ", "ྜྲ");
                                 sb.Replace("’", "རྣ");
                                 sb.Replace("“", "ྡ");
                                 sb.Replace("μ", "ྷ");

@@ -88,6 +88,7 @@ namespace fontSearchRiceStringBulder
                         // a later key that occurs in an earlier output rewrites it. Keys mapped to
                         // "" are dropped from the output. Keys mapped to several characters make
                         // the result longer than the selection.
+                        sb.Replace("ྭ", "ྜྲ");
                         sb.Replace("?", "ཧྲ");
                         sb.Replace("ChrW(&H201C)", "ྡ");
                         sb.Replace("ChrW(&H201D)", "རྡ");
@@ -327,7 +328,6 @@ namespace fontSearchRiceStringBulder
                         sb.Replace("◊", "ྡྲ");
 
                         sb.Replace("\uF002", "ཌྱ");
-                        sb.Replace("ྭ", "ྜྲ");
 
                         sb.Replace("’", "རྣ");
                         sb.Replace("“", "ྡ");
@@ -391,6 +391,7 @@ namespace fontSearchRiceStringBulder
                             string sa3 = rtb.SelectedText;
 
                             StringBuilder sb1 = new StringBuilder(sa3);
+                            sb1.Replace("ྭ", "ྜྲ");
                             sb1.Replace("?", "ཧྲ");
                             sb1.Replace("ChrW(&H201C)", "ྡ");
                             sb1.Replace("ChrW(&H201D)", "རྡ");
@@ -630,7 +631,6 @@ namespace fontSearchRiceStringBulder
                             sb1.Replace("≥", "ྵྲ");
                             sb1.Replace("◊", "ྡྲ");
                             sb1.Replace("\uF002", "ཌྱ");
-                            sb1.Replace("ྭ", "ྜྲ");
                             sb1.Replace("’", "རྣ");
                             sb1.Replace("“", "ྡ");
                             sb1.Replace("μ", "ྷ");

@@ -371,6 +371,7 @@ namespace fontSearchRiceStringBulder
 
 
                         // we make a string binder and replace all the LTibetan fonts with unicode
+                        picker.Replace("ྭ", "ྜྲ");
                         picker.Replace("?", "ཧྲ");
                         picker.Replace("ChrW(&H201C)", "ྡ");
                         picker.Replace("ChrW(&H201D)", "རྡ");
@@ -609,7 +610,6 @@ namespace fontSearchRiceStringBulder
                         picker.Replace("≥", "ྵྲ");
                         picker.Replace("◊", "ྡྲ");
                         picker.Replace("\uF002", "ཌྱ");
-                        picker.Replace("ྭ", "ྜྲ");
                         picker.Replace("’", "རྣ");
                         picker.Replace("“", "ྡ");
                         picker.Replace("μ", "ྷ");
@@ -929,6 +929,7 @@ namespace fontSearchRiceStringBulder
 
 
                                 // we make a string binder and replace all the Tibetan fonts with unicode
+                                Chasedword.Replace("ྭ", "ྜྲ");
                                 Chasedword.Replace("?", "ཧྲ");
                                 Chasedword.Replace("ChrW(&H201C)", "ྡ");
                                 Chasedword.Replace("ChrW(&H201D)", "རྡ");
@@ -1166,7 +1167,6 @@ namespace fontSearchRiceStringBulder
                                 Chasedword.Replace("≥", "ྵྲ");
                                 Chasedword.Replace("◊", "ྡྲ");
                                 Chasedword.Replace("\uF002", "ཌྱ");
-                                Chasedword.Replace("ྭ", "ྜྲ");
                                 Chasedword.Replace("’", "རྣ");
                                 Chasedword.Replace("“", "ྡ");
                                 Chasedword.Replace("μ", "ྷ");

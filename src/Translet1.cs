@@ -18,6 +18,7 @@ namespace fontSearchRiceStringBulder
             string chunnu = englishWord;
 
             var word = new StringBuilder(chunnu);
+            word.Replace("ྭ", "ྜྲ");
             word.Replace("?", "ཧྲ");
             word.Replace("ChrW(&H201C)", "ྡ");
             word.Replace("ChrW(&H201D)", "རྡ");
@@ -266,7 +267,6 @@ namespace fontSearchRiceStringBulder
             word.Replace("≥", "ྵྲ");
             word.Replace("◊", "ྡྲ");
             word.Replace("\uF002", "ཌྱ");
-            word.Replace("ྭ", "ྜྲ");
             word.Replace("’", "རྣ");
             word.Replace("“", "ྡ");
             word.Replace("μ", "ྷ");

@@ -7,9 +7,9 @@ namespace fontSearchRiceStringBulder.Tests
     public class ConvertTests
     {
         [Theory]
-        [InlineData("LTibetan", "LTibetan", "Q-M-", "ཀ་ཧ་", "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། 1")]
+        [InlineData("LTibetan", "LTibetan", "QK-M-", "ཀྭ་ཧ་", "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། 1")]
         [InlineData("Chanakya", "Chanakya", "ºÃ¸", "दर्त", "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། 1")]
-        [InlineData("LTibetan/Chanakya", "LTibetan", "Q-M-", "ཀ་ཧ་", "ཕྲེང་ཆ་ཚང་སྒྱུར་དགོས་པ། 1")]
+        [InlineData("LTibetan/Chanakya", "LTibetan", "QK-M-", "ཀྭ་ཧ་", "ཕྲེང་ཆ་ཚང་སྒྱུར་དགོས་པ། 1")]
         public void ConvertsTheTextInTheChosenFont(string combo, string font, string source, string converted, string counted)
         {
             string before = null;

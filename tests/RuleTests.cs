@@ -20,10 +20,10 @@ namespace fontSearchRiceStringBulder.Tests
         }
 
         [Fact]
-        public void Translet1RowsSeeTheOutputOfTheRowsBefore()
+        public void Translet1KeepsWhatEarlierRowsPutOut()
         {
-            // K gives ྭ, which a later row turns into ྜྲ; I keeps its first row's ྙ.
-            Assert.Equal("ྜྲྙ", new Translet1().ConvertTextToLTibetan("KI"));
+            // K gives ྭ, which no later row rewrites; I keeps its first row's ྙ.
+            Assert.Equal("ྭྙ", new Translet1().ConvertTextToLTibetan("KI"));
         }
     }
 }
