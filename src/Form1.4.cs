@@ -551,7 +551,7 @@ namespace fontSearchRiceStringBulder
                             sb.Replace("n", "ठ्ठ");
                             sb.Replace("Ñ", "ल्ल");
                             sb.Replace("ñ", "ङ्क्त");
-                            sb.Replace("O", "0939094D0930");
+                            sb.Replace("O", "ह्र");
                             sb.Replace("o", "श्");
                             sb.Replace("º", "द");
                             sb.Replace("Ó", "॔");
@@ -566,7 +566,7 @@ namespace fontSearchRiceStringBulder
                             sb.Replace("ø", "च");
                             sb.Replace("Œ", "द");
                             sb.Replace("œ", "ध");
-                            sb.Replace("P", "क094D0915");
+                            sb.Replace("P", "क्क");
                             sb.Replace("p", "श्च");
                             sb.Replace("Q", "क्त");
                             sb.Replace("q", "ह्न");

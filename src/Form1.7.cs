@@ -856,7 +856,7 @@ namespace fontSearchRiceStringBulder
                                 Chasedword.Replace("n", "ठ्ठ");
                                 Chasedword.Replace("Ñ", "ल्ल");
                                 Chasedword.Replace("ñ", "ङ्क्त");
-                                Chasedword.Replace("O", "0939094D0930");
+                                Chasedword.Replace("O", "ह्र");
                                 Chasedword.Replace("o", "श्");
                                 Chasedword.Replace("º", "द");
                                 Chasedword.Replace("Ó", "॔");

@@ -367,7 +367,7 @@ namespace fontSearchRiceStringBulder
                 FirstNotes.Replace("ñ", "ङ्क्त");  // win
 
 
-                FirstNotes.Replace("O", "0939094D0930");  // win
+                FirstNotes.Replace("O", "ह्र");  // win
 
                 FirstNotes.Replace("o", "श्");  // win
 
