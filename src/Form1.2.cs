@@ -166,7 +166,7 @@ namespace fontSearchRiceStringBulder
                     Tshegs1.Replace("‰", "རྒ");
                     Tshegs1.Replace("‹", "ི");
                     Tshegs1.Replace("Œ", "རྐ");
-                    Tshegs1.Replace("ChrW(&HF8FF)", "ྭ");
+                    Tshegs1.Replace("\uF8FF", "ྭ");
                     Tshegs1.Replace("ChrW(&H2018)", "ྣ");
                     Tshegs1.Replace("”", "རྡ");
                     Tshegs1.Replace("o", "");
@@ -425,7 +425,7 @@ namespace fontSearchRiceStringBulder
                         Tshegs1.Replace("‰", "རྒ");
                         Tshegs1.Replace("‹", "ི");
                         Tshegs1.Replace("Œ", "རྐ");
-                        Tshegs1.Replace("ChrW(&HF8FF)", "ྭ");
+                        Tshegs1.Replace("\uF8FF", "ྭ");
                         Tshegs1.Replace("ChrW(&H2018)", "ྣ");
                         Tshegs1.Replace("”", "རྡ");
                         Tshegs1.Replace("o", "");

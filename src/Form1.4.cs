@@ -182,7 +182,7 @@ namespace fontSearchRiceStringBulder
                         sb.Replace("\\", "ཏྲ");
                         sb.Replace("]", "ན");
                         sb.Replace("^", "ུ");
-                        sb.Replace("_", "ᨏ");
+                        sb.Replace("_", "༈");
                         sb.Replace("`", "ཡ");
                         sb.Replace("a", "པ");
                         sb.Replace("b", "ཤ");
@@ -752,7 +752,7 @@ namespace fontSearchRiceStringBulder
                                 sb.Replace("\\", "ཏྲ");
                                 sb.Replace("]", "ན");
                                 sb.Replace("^", "ུ");
-                                sb.Replace("_", "ᨏ");
+                                sb.Replace("_", "༈");
                                 sb.Replace("`", "ཡ");
                                 sb.Replace("a", "པ");
                                 sb.Replace("b", "ཤ");
@@ -794,7 +794,7 @@ namespace fontSearchRiceStringBulder
                                 sb.Replace("‰", "རྒ");
                                 sb.Replace("‹", "ི");
                                 sb.Replace("Œ", "རྐ");
-                                sb.Replace("ChrW(&HF8FF)", "ྭ");
+                                sb.Replace("\uF8FF", "ྭ");
                                 sb.Replace("ChrW(&H2018)", "ྣ");
                                 sb.Replace("”", "རྡ");
                                 sb.Replace("o", "");

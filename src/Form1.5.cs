@@ -155,7 +155,7 @@ namespace fontSearchRiceStringBulder
                         sb.Replace("\\", "ཏྲ");
                         sb.Replace("]", "ན");
                         sb.Replace("^", "ུ");
-                        sb.Replace("_", "ᨏ");
+                        sb.Replace("_", "༈");
                         sb.Replace("`", "ཡ");
                         sb.Replace("a", "པ");
                         sb.Replace("b", "ཤ");
@@ -458,7 +458,7 @@ namespace fontSearchRiceStringBulder
                             sb1.Replace("\\", "ཏྲ");
                             sb1.Replace("]", "ན");
                             sb1.Replace("^", "ུ");
-                            sb1.Replace("_", "ᨏ");
+                            sb1.Replace("_", "༈");
                             sb1.Replace("`", "ཡ");
                             sb1.Replace("a", "པ");
                             sb1.Replace("b", "ཤ");
@@ -500,7 +500,7 @@ namespace fontSearchRiceStringBulder
                             sb1.Replace("‰", "རྒ");
                             sb1.Replace("‹", "ི");
                             sb1.Replace("Œ", "རྐ");
-                            sb1.Replace("ChrW(&HF8FF)", "ྭ");
+                            sb1.Replace("\uF8FF", "ྭ");
                             sb1.Replace("ChrW(&H2018)", "ྣ");
                             sb1.Replace("”", "རྡ");
                             sb1.Replace("o", "");

@@ -438,7 +438,7 @@ namespace fontSearchRiceStringBulder
                         picker.Replace("\\", "ཏྲ");
                         picker.Replace("]", "ན");
                         picker.Replace("^", "ུ");
-                        picker.Replace("_", "ᨏ");
+                        picker.Replace("_", "༈");
                         picker.Replace("`", "ཡ");
                         picker.Replace("a", "པ");
                         picker.Replace("b", "ཤ");
@@ -996,7 +996,7 @@ namespace fontSearchRiceStringBulder
                                 Chasedword.Replace("\\", "ཏྲ");
                                 Chasedword.Replace("]", "ན");
                                 Chasedword.Replace("^", "ུ");
-                                Chasedword.Replace("_", "ᨏ");
+                                Chasedword.Replace("_", "༈");
                                 Chasedword.Replace("`", "ཡ");
                                 Chasedword.Replace("a", "པ");
                                 Chasedword.Replace("b", "ཤ");

@@ -91,7 +91,7 @@ namespace fontSearchRiceStringBulder
             word.Replace("\\", "ཏྲ");
             word.Replace("]", "ན");
             word.Replace("^", "ུ");
-            word.Replace("_", "ᨏ");
+            word.Replace("_", "༈");
             word.Replace("`", "ཡ");
             word.Replace("a", "པ");
             word.Replace("b", "ཤ");
@@ -135,7 +135,7 @@ namespace fontSearchRiceStringBulder
             word.Replace("‰", "རྒ");
             word.Replace("‹", "ི");
             word.Replace("Œ", "རྐ");
-            word.Replace("ChrW(&HF8FF)", "ྭ");
+            word.Replace("\uF8FF", "ྭ");
             word.Replace("ChrW(&H2018)", "ྣ");
             word.Replace("”", "རྡ");
             word.Replace("o", "");
