@@ -65,7 +65,7 @@ namespace fontSearchRiceStringBulder
             int totalRet = 0;
 
             // i steps 15 and only drives the progress bar and the loop end. The selection position
-            // is ret, which can run ahead of i after a mixed chunk. With TextLength 40 the passes
+            // is ret, which also steps 15, a mixed chunk included. With TextLength 40 the passes
             // are i = 0, 15, 30, so there are TextLength/15 + 1 passes.
             for (int i = 0; i <= rtb.TextLength; i += 15)
             {
@@ -648,14 +648,13 @@ namespace fontSearchRiceStringBulder
                     char[] fabComparts = fabCompon.ToCharArray();
 
                     // ret was already moved 15 past this chunk's start. For a chunk starting at
-                    // 30: ret is 45, p_plus is 60, and ret, p_dis and hello all become 30.
-                    int p_plus = ret + 15;
+                    // 30: ret is 45, p_plus is 44, and ret, p_dis and hello all become 30.
+                    int p_plus = ret - 1;
                     int p_dis = ret = ret - 15;
                     int hello = ret;
 
-                    // k runs from hello to p_plus inclusive, which is 31 positions (30 to 60 in
-                    // the example). ret therefore ends at 61, and the next 15-character chunk
-                    // starts there while i still advances by only 15.
+                    // k runs from hello to p_plus inclusive, which is the chunk's 15 positions (30
+                    // to 44 in the example). ret therefore ends at 45, where the next chunk starts.
                     for (int k = hello; k <= p_plus; k++)
                     {
 

@@ -364,16 +364,16 @@ namespace fontSearchRiceStringBulder
                     string ff = "hello";
                     string sab = rtb.SelectedText;
                     char[] Array = sab.ToCharArray();
-                    int mreset = pp + 15;
+                    int mreset = pp - 1;
                     // pp was already moved 15 past the chunk start, so subtracting 15 puts both pp
                     // and g back on the chunk start. mreset was taken before this, from the
-                    // advanced pp. For a chunk at 30, pp is 45, so mreset is 60 and pp and g
+                    // advanced pp. For a chunk at 30, pp is 45, so mreset is 44 and pp and g
                     // become 30.
                     int g = pp = pp - 15;
 
                     // mreset stays fixed while i and pp both grow, so this runs mreset minus start
-                    // plus one times. For the chunk at 30 it reads characters 30 to 60, 31 in all,
-                    // and leaves pp at 61 for the next chunk.
+                    // plus one times. For the chunk at 30 it reads characters 30 to 44, 15 in all,
+                    // and leaves pp at 45 for the next chunk.
                     for (int i = pp; i <= mreset; i++)
                     {
                         pp = pp + 1;
@@ -661,8 +661,8 @@ namespace fontSearchRiceStringBulder
                     autolines++;
                 }
 
-                // cc always moves 15 per pass whatever happened to pp, and only cc ends the loop.
-                // After a mixed chunk, pp is 16 ahead of cc and stays so.
+                // cc always moves 15 per pass, as pp does, mixed chunks included, and only cc ends
+                // the loop.
                 cc = cc + 15;
             }
 

@@ -366,7 +366,7 @@ namespace fontSearchRiceStringBulder
                     int SelecPointBefore;
                     int l;
 
-                    Index = lastIndex + 15;
+                    Index = lastIndex - 1;
                     // This restores lastIndex to the start of the chunk that threw.
                     lastIndex = lastIndex - 15;
                     SelecPointBefore = lastIndex;

@@ -78,7 +78,7 @@ namespace fontSearchRiceStringBulder
 
 
                 // everyXcharacters2 keeps the start of this chunk, and everyXcharacters moves to
-                // the start of the next. It equals Loop + 15 only until a mixed chunk has been
+                // the start of the next. It equals Loop + 15, also after a mixed chunk has been
                 // walked in the catch path.
                 int everyXcharacters2 = everyXcharacters;
                 everyXcharacters = everyXcharacters + 15;
@@ -661,21 +661,19 @@ namespace fontSearchRiceStringBulder
 
 
                     //main loop
-                    int currentword = everyXcharacters + 15;
+                    int currentword = everyXcharacters - 1;
 
                     // The chained assignment sets both everyXcharacters and flagstart back to the
                     // start of the failed chunk, which everyXcharacters had already passed by 15
                     // at the top of this pass. For a chunk starting at 30, everyXcharacters was 45
-                    // and currentword is 60; both now hold 30.
+                    // and currentword is 44; both now hold 30.
                     int flagstart = everyXcharacters = everyXcharacters - 15;
 
 
-                    // The bound is inclusive, running from the chunk start to start + 30, so 31
-                    // single characters are visited: the chunk that failed plus the next 16. The
-                    // bounds are fixed on entry, so reassigning flagstart inside does not change
-                    // the count. Afterwards everyXcharacters is start + 31 while Loop only moves
-                    // on by 15. So the next chunk is read from start + 31: with a failed chunk at
-                    // 30, Loop becomes 45 but the next Select starts at 61.
+                    // The bound is inclusive, running from the chunk start to start + 14, so the
+                    // 15 characters of the chunk that failed are visited. The bounds are fixed on
+                    // entry, so reassigning flagstart inside does not change the count. Afterwards
+                    // everyXcharacters is start + 15, where the next chunk starts.
                     for (int StartAgain = flagstart; StartAgain <= currentword; StartAgain++)
                     {
 
@@ -698,7 +696,7 @@ namespace fontSearchRiceStringBulder
                             if ((rtb.SelectionFont.Name == "Chanakya"))
                             {
                                 // Blue counts characters, not chunks, so one mixed chunk can add
-                                // up to 31 to colorsBlue.
+                                // up to 15 to colorsBlue.
                                 colorsBlue += 1;
                                 rtb.SelectionColor = Color.Blue;
                                 string Text = rtb.SelectedText;
