@@ -627,7 +627,7 @@ namespace fontSearchRiceStringBulder
                             sb.Replace("μ", "ྷ");
                             sb.Replace("_", "༈");
 
-                            // Unlike the per-character pass, the text of an other-font chunk is
+                            // As in the per-character pass, the text of an other-font chunk is
                             // kept in the output.
                             convertedCode = convertedCode + sb.ToString();
                             codeConv = codeConv + 1;
@@ -1173,9 +1173,10 @@ namespace fontSearchRiceStringBulder
                                     // colour alone does not show which path marked the text.
                                     rtb.SelectionColor = Color.Red;
 
-                                    // The text is read but never appended, so characters in other
-                                    // fonts from a mixed chunk do not appear in richTextBox2.
+                                    // The text is copied unchanged, so characters in other fonts
+                                    // from a mixed chunk keep their place in richTextBox2.
                                     string fabCompo = rtb.SelectedText;
+                                    convertedCode = convertedCode + fabCompo;
 
                                     p_dis = ret;
 
