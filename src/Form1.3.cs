@@ -325,6 +325,9 @@ namespace fontSearchRiceStringBulder
                     // Assigning SelectedText replaces exactly the one-character selection with the
                     // mapped output, which may be longer, shorter or empty.
                     richTextBox1.SelectedText = sb.ToString();
+                    // An empty output removes the character and moves the next one to i, so i
+                    // steps back for the next pass to read it.
+                    if (sb.Length == 0) i--;
                 }
             }));
         }
@@ -471,6 +474,7 @@ namespace fontSearchRiceStringBulder
                     sb.Replace("μ", "ྷ");
 
                     richTextBox1.SelectedText = sb.ToString();
+                    if (sb.Length == 0) i--;
                 }
             }));
         }
