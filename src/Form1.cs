@@ -487,9 +487,9 @@ namespace fontSearchRiceStringBulder
         }
 
         /// <summary>
-        /// Loads MsftEdit.dll and switches the window class to RichEdit50W. If anything in the try
-        /// block throws, the exception is swallowed and the base class name from base.CreateParams
-        /// is kept.
+        /// Loads MsftEdit.dll. The form keeps the window class from base.CreateParams, since a
+        /// form is no rich edit control. If anything in the try block throws, the exception is
+        /// swallowed.
         /// </summary>
         protected override CreateParams CreateParams
         {
@@ -499,7 +499,6 @@ namespace fontSearchRiceStringBulder
                 try
                 {
                     Win32.LoadLibrary("MsftEdit.dll");
-                    c.ClassName = "RichEdit50W";
                 }
                 catch(Exception)
                 { }
