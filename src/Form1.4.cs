@@ -427,10 +427,10 @@ namespace fontSearchRiceStringBulder
                             sb.Replace("ˆ", "ह्ण");
                             sb.Replace("_", "ट्ठ");
                             sb.Replace("`", "क्व");
-                            sb.Replace("{", "6");
-                            sb.Replace("|", "7");
-                            sb.Replace("}", "8");
-                            sb.Replace("~", "9");
+                            sb.Replace("{", "६");
+                            sb.Replace("|", "७");
+                            sb.Replace("}", "८");
+                            sb.Replace("~", "९");
                             sb.Replace("¡", "ज");
                             sb.Replace("¨", "ऋ्ृ");
                             sb.Replace("´", "ऋ");
@@ -589,18 +589,18 @@ namespace fontSearchRiceStringBulder
                             sb.Replace("Ü", "ञ्");
                             sb.Replace("ü", "श्र्");
                             sb.Replace("V", "ङ्क");
-                            sb.Replace("v", "1");
+                            sb.Replace("v", "१");
                             sb.Replace("W", "ङ्ख");
-                            sb.Replace("w", "2");
+                            sb.Replace("w", "२");
                             sb.Replace("X", "ङ्ग");
-                            sb.Replace("x", "3");
+                            sb.Replace("x", "३");
                             sb.Replace("Y", "ङ्घ");
-                            sb.Replace("y", "4");
+                            sb.Replace("y", "४");
                             sb.Replace("Ÿ", "न");
                             sb.Replace("Ÿ", "न");
                             sb.Replace("ÿ", "य");
                             sb.Replace("Z", "र्मं");
-                            sb.Replace("z", "5");
+                            sb.Replace("z", "५");
                             sb.Replace("π", "ख");
                             sb.Replace("Ω", "ड्ट");
                             sb.Replace("\uF8FF", "े");
@@ -955,10 +955,19 @@ namespace fontSearchRiceStringBulder
 
 
 
-                                    // Unlike the whole-chunk Chanakya table, only "0" is mapped at
-                                    // the top. Further down, "{", "|", "}", "~" and "v" to "z" map
-                                    // straight to Devanagari digits, and some other entries, such
-                                    // as "O", "P" and "ñ", also differ from the whole-chunk copy.
+                                    // As in the whole-chunk Chanakya table, the digits are mapped
+                                    // at the top, and "{", "|", "}", "~" and "v" to "z" map to
+                                    // Devanagari digits further down. Some other entries, such as
+                                    // "ñ", differ from the whole-chunk copy.
+                                    sb.Replace("1", "१");
+                                    sb.Replace("2", "२");
+                                    sb.Replace("3", "३");
+                                    sb.Replace("4", "४");
+                                    sb.Replace("5", "५");
+                                    sb.Replace("6", "६");
+                                    sb.Replace("7", "७");
+                                    sb.Replace("8", "८");
+                                    sb.Replace("9", "९");
                                     sb.Replace("0", "०");
 
                                     sb.Replace("\u0010", "ऍ");

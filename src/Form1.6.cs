@@ -96,8 +96,8 @@ namespace fontSearchRiceStringBulder
 
 
                         // Every Replace scans the whole buffer, including text produced by earlier
-                        // steps, so order matters. The digits are handled first. ASCII digits made
-                        // later, such as "v" to "1" or "{" to "6", therefore stay ASCII.
+                        // steps, so order matters. The digits are handled first, so the digit keys
+                        // further down, such as "v" and "{", map straight to Devanagari digits.
                         temp.Replace("1", "१");
                         temp.Replace("2", "२");
                         temp.Replace("3", "३");
@@ -133,10 +133,10 @@ namespace fontSearchRiceStringBulder
                         temp.Replace("ˆ", "ह्ण");
                         temp.Replace("_", "ट्ठ");
                         temp.Replace("`", "क्व");
-                        temp.Replace("{", "6");
-                        temp.Replace("|", "7");
-                        temp.Replace("}", "8");
-                        temp.Replace("~", "9");
+                        temp.Replace("{", "६");
+                        temp.Replace("|", "७");
+                        temp.Replace("}", "८");
+                        temp.Replace("~", "९");
                         temp.Replace("¡", "ज");
 
                         temp.Replace("¨", "ऋ्ृ");
@@ -299,19 +299,19 @@ namespace fontSearchRiceStringBulder
                         temp.Replace("Ü", "ञ्");
                         temp.Replace("ü", "श्र्");
                         temp.Replace("V", "ङ्क");
-                        temp.Replace("v", "1");
+                        temp.Replace("v", "१");
                         temp.Replace("W", "ङ्ख");
-                        temp.Replace("w", "2");
+                        temp.Replace("w", "२");
                         temp.Replace("X", "ङ्ग");
-                        temp.Replace("x", "3");
+                        temp.Replace("x", "३");
                         temp.Replace("Y", "ङ्घ");
-                        temp.Replace("y", "4");
+                        temp.Replace("y", "४");
 
                         temp.Replace("Ÿ", "न");
                         temp.Replace("Ÿ", "न");
                         temp.Replace("ÿ", "य");
                         temp.Replace("Z", "र्मं");
-                        temp.Replace("z", "5");
+                        temp.Replace("z", "५");
                         temp.Replace("π", "ख");
                         temp.Replace("Ω", "ड्ट");
                         // Built from a char because the source character cannot be typed as an
@@ -428,10 +428,10 @@ namespace fontSearchRiceStringBulder
                                 temp.Replace("ˆ", "ह्ण");
                                 temp.Replace("_", "ट्ठ");
                                 temp.Replace("`", "क्व");
-                                temp.Replace("{", "6");
-                                temp.Replace("|", "7");
-                                temp.Replace("}", "8");
-                                temp.Replace("~", "9");
+                                temp.Replace("{", "६");
+                                temp.Replace("|", "७");
+                                temp.Replace("}", "८");
+                                temp.Replace("~", "९");
                                 temp.Replace("¡", "ज");
 
                                 temp.Replace("¨", "ऋ्ृ");
@@ -592,19 +592,19 @@ namespace fontSearchRiceStringBulder
                                 temp.Replace("Ü", "ञ्");
                                 temp.Replace("ü", "श्र्");
                                 temp.Replace("V", "ङ्क");
-                                temp.Replace("v", "1");
+                                temp.Replace("v", "१");
                                 temp.Replace("W", "ङ्ख");
-                                temp.Replace("w", "2");
+                                temp.Replace("w", "२");
                                 temp.Replace("X", "ङ्ग");
-                                temp.Replace("x", "3");
+                                temp.Replace("x", "३");
                                 temp.Replace("Y", "ङ्घ");
-                                temp.Replace("y", "4");
+                                temp.Replace("y", "४");
 
                                 temp.Replace("Ÿ", "न");
                                 temp.Replace("Ÿ", "न");
                                 temp.Replace("ÿ", "य");
                                 temp.Replace("Z", "र्मं");
-                                temp.Replace("z", "5");
+                                temp.Replace("z", "५");
                                 temp.Replace("π", "ख");
                                 temp.Replace("Ω", "ड्ट");
                                 temp.Replace("" + '\uF8FF', "े");

@@ -150,14 +150,13 @@ namespace fontSearchRiceStringBulder
                         picker.Replace("ˆ", "ह्ण");
                         picker.Replace("_", "ट्ठ");
                         picker.Replace("`", "क्व");
-                        // These produce ASCII digits. The digit lines at the top of the table
-                        // already ran, so these results stay ASCII; moving the digit lines below
-                        // this point would turn them into Devanagari digits as well. The same
-                        // holds for v, w, x, y, z and Æ further down.
-                        picker.Replace("{", "6");
-                        picker.Replace("|", "7");
-                        picker.Replace("}", "8");
-                        picker.Replace("~", "9");
+                        // These map straight to Devanagari digits, since the digit lines at the
+                        // top of the table already ran. The same holds for v, w, x, y and z
+                        // further down; Æ gives an ASCII "0".
+                        picker.Replace("{", "६");
+                        picker.Replace("|", "७");
+                        picker.Replace("}", "८");
+                        picker.Replace("~", "९");
                         picker.Replace("¡", "ज");
                         picker.Replace("¨", "ऋ्ृ");
                         picker.Replace("´", "ऋ");
@@ -324,18 +323,18 @@ namespace fontSearchRiceStringBulder
                         picker.Replace("Ü", "ञ्");
                         picker.Replace("ü", "श्र्");
                         picker.Replace("V", "ङ्क");
-                        picker.Replace("v", "1");
+                        picker.Replace("v", "१");
                         picker.Replace("W", "ङ्ख");
-                        picker.Replace("w", "2");
+                        picker.Replace("w", "२");
                         picker.Replace("X", "ङ्ग");
-                        picker.Replace("x", "3");
+                        picker.Replace("x", "३");
                         picker.Replace("Y", "ङ्घ");
-                        picker.Replace("y", "4");
+                        picker.Replace("y", "४");
                         picker.Replace("Ÿ", "न");
                         picker.Replace("Ÿ", "न");
                         picker.Replace("ÿ", "य");
                         picker.Replace("Z", "र्मं");
-                        picker.Replace("z", "5");
+                        picker.Replace("z", "५");
                         picker.Replace("π", "ख");
                         picker.Replace("Ω", "ड्ट");
                         // U+F8FF lies in the Unicode Private Use Area, so its meaning comes only
@@ -703,6 +702,15 @@ namespace fontSearchRiceStringBulder
                                 StringBuilder Chasedword = new StringBuilder(Text);
 
                                 // we make a string binder and replace all the Chanakya fonts with unicode
+                                Chasedword.Replace("1", "१");
+                                Chasedword.Replace("2", "२");
+                                Chasedword.Replace("3", "३");
+                                Chasedword.Replace("4", "४");
+                                Chasedword.Replace("5", "५");
+                                Chasedword.Replace("6", "६");
+                                Chasedword.Replace("7", "७");
+                                Chasedword.Replace("8", "८");
+                                Chasedword.Replace("9", "९");
                                 Chasedword.Replace("0", "०");
                                 Chasedword.Replace("\x0010", "ऍ");
                                 Chasedword.Replace("\x0012", "ऑ");

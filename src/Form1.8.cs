@@ -66,6 +66,15 @@ namespace fontSearchRiceStringBulder
                 // produces.
                 System.Text.StringBuilder FirstNotes = new StringBuilder(richTextBox1.SelectedText);
 
+                FirstNotes.Replace("1", "१");
+                FirstNotes.Replace("2", "२");
+                FirstNotes.Replace("3", "३");
+                FirstNotes.Replace("4", "४");
+                FirstNotes.Replace("5", "५");
+                FirstNotes.Replace("6", "६");
+                FirstNotes.Replace("7", "७");
+                FirstNotes.Replace("8", "८");
+                FirstNotes.Replace("9", "९");
                 FirstNotes.Replace("0", "०");
                 FirstNotes.Replace("10", "ऍ");
                 FirstNotes.Replace("12", "ऑ");
