@@ -51,11 +51,12 @@ namespace fontSearchRiceStringBulder
             word.Replace("ल्ा", "ल");
             word.Replace("व्ा", "व");
             word.Replace("श्ा", "श");
+            // क्ष goes before the ष row, which would otherwise take its "ष्ा" and keep the sign.
+            word.Replace("क्ष्ा", "क्ष");
             // Unlike the other rows, ष keeps its aa sign: "ष्ा" becomes "षा".
             word.Replace("ष्ा", "षा");
             word.Replace("स्ा", "स");
             word.Replace("ह्ा", "ह");
-            word.Replace("क्ष्ा", "क्ष");
             word.Replace("त्र्ा", "त्र");
             word.Replace("ज्ञ्ा", "ज्ञ");
             word.Replace("·", "ष");
@@ -75,7 +76,7 @@ namespace fontSearchRiceStringBulder
             word.Replace("क्षाा", "क्षा");
             word.Replace("र्वརརར", "र्व");
             word.Replace("त्तुརརར", "र्त्तु");
-            word.Replace("शिརརར", "शि");
+            word.Replace("शिརརར", "र्शि");
             word.Replace("णाརརར", "र्णा");
             word.Replace("त्राརརར", "र्त्रा");
             // Where the reph is already in front, only the marker is removed.
@@ -89,7 +90,7 @@ namespace fontSearchRiceStringBulder
             word.Replace("शाརརར", "र्शा");
             word.Replace("णिརརར", "र्णि");
             word.Replace("घརརར", "र्घ");
-            word.Replace("तंं", "तंं");
+            word.Replace("तंं", "तं");
             // अ followed by a separate vowel sign is joined into the independent vowel, here आ and
             // below औ.
             word.Replace("अा", "आ");//आ

@@ -20,6 +20,18 @@ namespace fontSearchRiceStringBulder.Tests
         }
 
         [Fact]
+        public void TheCleanUpPassesTakeTheLongerClusterFirst()
+        {
+            using (Form1 form = Dialogs.Open())
+            {
+                // क्ष loses its aa sign like the other consonants, though ष alone keeps it.
+                form.richTextBox2.Text = "क्ष्ा";
+                form.all();
+                Assert.Equal("क्ष", form.richTextBox2.Text);
+            }
+        }
+
+        [Fact]
         public void Translet1KeepsWhatEarlierRowsPutOut()
         {
             // K gives ྭ, which no later row rewrites; I keeps its first row's ྙ.
