@@ -532,17 +532,20 @@ namespace fontSearchRiceStringBulder
 
             // Each Replace covers the whole text before the next rule starts, so the rule order
             // decides the result wherever patterns overlap. Once a pair has been swapped it no
-            // longer starts with "ि", so later and longer patterns only match where no earlier
-            // rule already did.
+            // longer starts with "ि", so a longer pattern such as "िक्ष" comes before the shorter
+            // one it starts with.
             str.Replace("िब", "बि");
             str.Replace("िह", "हि");
             str.Replace("िग", "गि");
             str.Replace("िद", "दि");
+            str.Replace("िज्ञ", "ज्ञि");
             str.Replace("िज", "जि");
             str.Replace("िड", "डि");
             str.Replace("िप", "पि");
             str.Replace("िर", "रि");
+            str.Replace("िक्ष", "क्षि");
             str.Replace("िक", "कि");
+            str.Replace("ित्र", "त्रि");
             str.Replace("ित", "ति");
             str.Replace("िच", "चि");
             str.Replace("िट", "टि");
@@ -553,10 +556,7 @@ namespace fontSearchRiceStringBulder
             str.Replace("िस", "सि");
             str.Replace("िय", "यि");
             str.Replace("िऍ", "ऍि");
-            str.Replace("िज्ञ", "ज्ञि");
 
-            str.Replace("ित्र", "त्रि");
-            str.Replace("िक्ष", "क्षि");
             str.Replace("िश्र", "श्रि");
 
             str.Replace("िऋ", "ऋि");
@@ -584,8 +584,8 @@ namespace fontSearchRiceStringBulder
         /// <summary>
         /// Does the same move as button1_Click, but for text where the parts of a conjunct are
         /// separated by spaces. For example, "िक ् क" becomes "क ् कि", with the sign placed after
-        /// the whole cluster. The same ordering rule applies: earlier, shorter patterns take the
-        /// pairs they match before the longer ones run.
+        /// the whole cluster. The same ordering rule applies: each longer pattern comes before the
+        /// shorter ones it starts with.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
@@ -614,14 +614,13 @@ namespace fontSearchRiceStringBulder
             str.Replace("िट ् ट", "ट ् टि");
             str.Replace("िट ् ठ", "ट ् ठि");
             str.Replace("िठ ् ठ", "ठ ् ठि");
-            str.Replace("िड", "डि");
             str.Replace("िड ् ड", "ड ् डि");
             str.Replace("िड ् ढ", "ड ् ढि");
-            str.Replace("िढ", "ढि");
+            str.Replace("िड", "डि");
             str.Replace("िढ ् ढ", "ढ ् ढि");
+            str.Replace("िढ", "ढि");
             str.Replace("ित ् न ", "त ् न ि");
             str.Replace("ित ् र", "त ् रि");
-            str.Replace("िद", "दि");
             str.Replace("िद ् ग", "द ् गि");
             str.Replace("िद ् घ", "द ् घि");
             str.Replace("िद ् द", "द ् दि");
@@ -631,33 +630,32 @@ namespace fontSearchRiceStringBulder
             str.Replace("िद ् म", "द ् मि");
             str.Replace("िद ् य", "द ् यि");
             str.Replace("िद ् व", "द ् वि");
+            str.Replace("िद", "दि");
             str.Replace("िध", "धि");
             str.Replace("िन", "नि");
             str.Replace("िन", "नि");
-            str.Replace("िप", "पि");
             str.Replace("िप ् त", "प ् ति");
+            str.Replace("िप", "पि");
             str.Replace("िब", "बि");
             str.Replace("िय ्", "य ्ि");
             str.Replace("िर ऊ", "र ऊि");
             str.Replace("िर ु", "र ुि");
             str.Replace("िर ् म ं", "र ् म ंि");
-            str.Replace("िल", "लि");
             str.Replace("िल ् ल", "ल ् लि");
+            str.Replace("िल", "लि");
             str.Replace("िळ", "ळि");
-            str.Replace("िश ्", "श ्ि");
-            str.Replace("िश ् ", "श ् ि");
             str.Replace("िश ् च", "श ् चि");
             str.Replace("िश ् व", "श ् वि");
-            str.Replace("िष ्", "ष ्ि");
+            str.Replace("िश ् ", "श ् ि");
+            str.Replace("िश ्", "श ्ि");
             str.Replace("िष ् ट", "ष ् टि");
             str.Replace("िष ् ठ", "ष ् ठि");
-            str.Replace("िस", "सि");
-            str.Replace("िस ्", "स ्ि");
+            str.Replace("िष ्", "ष ्ि");
             str.Replace("िस ् न", "स ् नि");
             str.Replace("िस ् र", "स ् रि");
-            str.Replace("िह", "हि");
+            str.Replace("िस ्", "स ्ि");
+            str.Replace("िस", "सि");
             str.Replace("िह ृ", "ह ृि");
-            str.Replace("िह ्", "ह ्ि");
             str.Replace("िह ् ण", "ह ् णि");
             str.Replace("िह ् न", "ह ् नि");
             str.Replace("िह ् म ्", "ह ् म ्ि");
@@ -665,6 +663,8 @@ namespace fontSearchRiceStringBulder
             str.Replace("िह ् र", "ह ् रि");
             str.Replace("िह ् ल", "ह ् लि");
             str.Replace("िह ् व", "ह ् वि");
+            str.Replace("िह ्", "ह ्ि");
+            str.Replace("िह", "हि");
             str.Replace("िि ं", "ि ंि");
             str.Replace("िु", "ुि");
             str.Replace("िे", "ेि");
@@ -717,19 +717,25 @@ namespace fontSearchRiceStringBulder
             // The '+' markers leave the moved "ि" followed by '+' rather than a consonant, so no
             // later rule can move it a second time. For example, "िकख" becomes "+क+ि+ख" here, and
             // ends up as "किख" once the markers are stripped.
+            str.Replace("िक़", "+क़+ि+");
             str.Replace("िक", "+क+ि+");
+            str.Replace("िख़", "+ख़+ि+");
             str.Replace("िख", "+ख+ि+");
+            str.Replace("िग़", "+ग़+ि+");
             str.Replace("िग", "+ग+ि+");
             str.Replace("िघ", "+घ+ि+");
             str.Replace("िङ", "+ङ+ि+");
             str.Replace("िच", "+च+ि+");
             str.Replace("िछ", "+छ+ि+");
+            str.Replace("िज़", "+ज़+ि+");
             str.Replace("िज", "+ज+ि+");
             str.Replace("िझ", "+झ+ि+");
             str.Replace("िञ", "+ञ+ि+");
             str.Replace("िट", "+ट+ि+");
             str.Replace("िठ", "+ठ+ि+");
+            str.Replace("िड़", "+ड़+ि+");
             str.Replace("िड", "+ड+ि+");
+            str.Replace("िढ़", "+ढ़+ि+");
             str.Replace("िढ", "+ढ+ि+");
             str.Replace("िण", "+ण+ि+");
             str.Replace("ित", "+त+ि+");
@@ -739,10 +745,12 @@ namespace fontSearchRiceStringBulder
             str.Replace("िन", "+न+ि+");
             str.Replace("िऩ", "+ऩ+ि+");
             str.Replace("िप", "+प+ि+");
+            str.Replace("िफ़", "+फ़+ि+");
             str.Replace("िफ", "+फ+ि+");
             str.Replace("िब", "+ब+ि+");
             str.Replace("िभ", "+भ+ि+");
             str.Replace("िम", "+म+ि+");
+            str.Replace("िय़", "+य़+ि+");
             str.Replace("िय", "+य+ि+");
             str.Replace("िर", "+र+ि+");
             str.Replace("िऱ", "+ऱ+ि+");
@@ -754,14 +762,6 @@ namespace fontSearchRiceStringBulder
             str.Replace("िष", "+ष+ि+");
             str.Replace("िस", "+स+ि+");
             str.Replace("िह", "+ह+ि+");
-            str.Replace("िक़", "+क़+ि+");
-            str.Replace("िख़", "+ख़+ि+");
-            str.Replace("िग़", "+ग़+ि+");
-            str.Replace("िज़", "+ज़+ि+");
-            str.Replace("िड़", "+ड़+ि+");
-            str.Replace("िढ़", "+ढ़+ि+");
-            str.Replace("िफ़", "+फ़+ि+");
-            str.Replace("िय़", "+य़+ि+");
 
 
             // Strips the markers. Any '+' already in richTextBox2 is removed along with them.
@@ -786,19 +786,25 @@ namespace fontSearchRiceStringBulder
         {
             System.Text.StringBuilder str = new StringBuilder(richTextBox2.Text);
 
+            str.Replace("ि्क़", "+्क़+ि+");
             str.Replace("ि्क", "+्क+ि+");
+            str.Replace("ि्ख़", "+्ख़+ि+");
             str.Replace("ि्ख", "+्ख+ि+");
+            str.Replace("ि्ग़", "+्ग़+ि+");
             str.Replace("ि्ग", "+्ग+ि+");
             str.Replace("ि्घ", "+्घ+ि+");
             str.Replace("ि्ङ", "+्ङ+ि+");
             str.Replace("ि्च", "+्च+ि+");
             str.Replace("ि्छ", "+्छ+ि+");
+            str.Replace("ि्ज़", "+्ज़+ि+");
             str.Replace("ि्ज", "+्ज+ि+");
             str.Replace("ि्झ", "+्झ+ि+");
             str.Replace("ि्ञ", "+्ञ+ि+");
             str.Replace("ि्ट", "+्ट+ि+");
             str.Replace("ि्ठ", "+्ठ+ि+");
+            str.Replace("ि्ड़", "+्ड़+ि+");
             str.Replace("ि्ड", "+्ड+ि+");
+            str.Replace("ि्ढ़", "+्ढ़+ि+");
             str.Replace("ि्ढ", "+्ढ+ि+");
             str.Replace("ि्ण", "+्ण+ि+");
             str.Replace("ि्त", "+्त+ि+");
@@ -808,10 +814,12 @@ namespace fontSearchRiceStringBulder
             str.Replace("ि्न", "+्न+ि+");
             str.Replace("ि्ऩ", "+्ऩ+ि+");
             str.Replace("ि्प", "+्प+ि+");
+            str.Replace("ि्फ़", "+्फ़+ि+");
             str.Replace("ि्फ", "+्फ+ि+");
             str.Replace("ि्ब", "+्ब+ि+");
             str.Replace("ि्भ", "+्भ+ि+");
             str.Replace("ि्म", "+्म+ि+");
+            str.Replace("ि्य़", "+्य़+ि+");
             str.Replace("ि्य", "+्य+ि+");
             str.Replace("ि्र", "+्र+ि+");
             str.Replace("ि्ऱ", "+्ऱ+ि+");
@@ -823,14 +831,6 @@ namespace fontSearchRiceStringBulder
             str.Replace("ि्ष", "+्ष+ि+");
             str.Replace("ि्स", "+्स+ि+");
             str.Replace("ि्ह", "+्ह+ि+");
-            str.Replace("ि्क़", "+्क़+ि+");
-            str.Replace("ि्ख़", "+्ख़+ि+");
-            str.Replace("ि्ग़", "+्ग़+ि+");
-            str.Replace("ि्ज़", "+्ज़+ि+");
-            str.Replace("ि्ड़", "+्ड़+ि+");
-            str.Replace("ि्ढ़", "+्ढ़+ि+");
-            str.Replace("ि्फ़", "+्फ़+ि+");
-            str.Replace("ि्य़", "+्य़+ि+");
 
 
 

@@ -28,6 +28,11 @@ namespace fontSearchRiceStringBulder.Tests
                 form.richTextBox2.Text = "क्ष्ा";
                 form.all();
                 Assert.Equal("क्ष", form.richTextBox2.Text);
+
+                // ि goes after the nukta letter, not between the letter and its nukta.
+                form.richTextBox2.Text = "िक़";
+                form.all();
+                Assert.Equal("क़ि", form.richTextBox2.Text);
             }
         }
 
