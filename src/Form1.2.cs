@@ -23,14 +23,12 @@ namespace fontSearchRiceStringBulder
             ToolStripProgressBar1.Visible = true;
             ToolStripProgressBar1.Minimum = 0;
             int l = 0;
+            // Maximum is the whole length, so Value = l below shows how far the loop has got.
+            ToolStripProgressBar1.Maximum = richTextBox1.TextLength;
 
             
             for (l = 0; l < richTextBox1.TextLength; l++)
             {
-                // Maximum is raised to l before Value is set to l further down. A ProgressBar
-                // throws if Value is set above Maximum, so these two assignments must keep this
-                // order.
-                ToolStripProgressBar1.Maximum = l;
                 // Selecting one character at a time is how the code reads that character's font
                 // through SelectionFont. The loop moves the user's selection, and it stays on the
                 // last character when the loop ends.
@@ -581,8 +579,7 @@ namespace fontSearchRiceStringBulder
                 
                 
             
-                // Value never exceeds Maximum here, because Maximum was set to the same l at the
-                // top of this pass.
+                // Value stays below Maximum here, because l is below the text's length.
                 ToolStripProgressBar1.Value = l;
                 ///cal out persantages
                 int persantage;
@@ -598,9 +595,8 @@ namespace fontSearchRiceStringBulder
             label3.Text = "Pro value = " + ToolStripProgressBar1.Value.ToString();
             label4.Text = "pro max = " + ToolStripProgressBar1.Maximum;
 
-            // After the loop l equals TextLength, and Maximum was last set to TextLength - 1. So
-            // for any non-empty text l is at least Maximum and the completion branch below runs.
-            // With empty text the loop never runs and Maximum keeps whatever it held before.
+            // After the loop l equals TextLength, which is Maximum, so the completion branch
+            // below runs, for empty text too.
             if (l < ToolStripProgressBar1.Maximum)
             {
                 

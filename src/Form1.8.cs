@@ -45,14 +45,13 @@ namespace fontSearchRiceStringBulder
             // goes.
             ToolStripProgressBar1.Visible = true;
             ToolStripProgressBar1.Minimum = 0;
+            // Maximum is the whole length, so Value = i2 below shows how far the loop has got.
+            ToolStripProgressBar1.Maximum = richTextBox1.TextLength;
             int i2 = 0;
             // With empty input the loop never runs and i2 stays 0.
             for (int i = 0; i < richTextBox1.TextLength; i++)
             {
                 i2 = i;
-                // Maximum follows the current index, so after the Value assignment below, Value
-                // equals Maximum on every pass.
-                ToolStripProgressBar1.Maximum = i2;
                 richTextBox1.SelectionStart = i2;
                 // A one-character selection has a single font, so SelectionFont is not null when
                 // it is read.
@@ -501,9 +500,7 @@ namespace fontSearchRiceStringBulder
             label2.Text = "rich text lenthe = " + richTextBox1.TextLength.ToString();
             label3.Text = "Pro value = " + ToolStripProgressBar1.Value.ToString();
             label4.Text = "pro max = " + ToolStripProgressBar1.Maximum;
-            // For non-empty input, i2 ends at TextLength and Maximum at TextLength - 1, so this
-            // branch runs. For empty input, the result depends on whatever Maximum was left at
-            // before.
+            // i2 ends at TextLength, which is Maximum, so this branch runs, for empty input too.
             if (i2 >= ToolStripProgressBar1.Maximum)
             {
 
