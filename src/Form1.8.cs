@@ -495,6 +495,9 @@ namespace fontSearchRiceStringBulder
                 // TextLength, one more than the last index.
                 i2++;
             }
+            // The clean-up passes that every converter runs, which also turn the reph marker
+            // from "¸" into र्.
+            all();
             // These labels show the final counters so the end of the loop can be checked.
             label1.Text = "i = " + i2.ToString();
             label2.Text = "rich text lenthe = " + richTextBox1.TextLength.ToString();
