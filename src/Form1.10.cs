@@ -346,6 +346,7 @@ namespace fontSearchRiceStringBulder
                     IntPtr wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmt));
                     Marshal.StructureToPtr(fmt, wp, false);
                     SendMessage(this.Handle, EM_SETCHARFORMAT, SCF_SELECTION, wp);
+                    Marshal.FreeCoTaskMem(wp);
                 }
             }
 
@@ -363,6 +364,7 @@ namespace fontSearchRiceStringBulder
                     IntPtr wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmt));
                     Marshal.StructureToPtr(fmt, wp, false);
                     SendMessage(this.Handle, EM_SETCHARFORMAT, SCF_SELECTION, wp);
+                    Marshal.FreeCoTaskMem(wp);
                 }
             }
 
@@ -381,6 +383,7 @@ namespace fontSearchRiceStringBulder
                     IntPtr wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmt));
                     Marshal.StructureToPtr(fmt, wp, false);
                     SendMessage(this.Handle, EM_SETCHARFORMAT, SCF_SELECTION, wp);
+                    Marshal.FreeCoTaskMem(wp);
                 }
             }
 
@@ -397,6 +400,7 @@ namespace fontSearchRiceStringBulder
                     IntPtr wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmt));
                     Marshal.StructureToPtr(fmt, wp, false);
                     SendMessage(this.Handle, EM_SETCHARFORMAT, SCF_SELECTION, wp);
+                    Marshal.FreeCoTaskMem(wp);
                 }
             }
 
@@ -413,6 +417,7 @@ namespace fontSearchRiceStringBulder
                     IntPtr wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmt));
                     Marshal.StructureToPtr(fmt, wp, false);
                     SendMessage(this.Handle, EM_SETCHARFORMAT, SCF_SELECTION, wp);
+                    Marshal.FreeCoTaskMem(wp);
                 }
             }
 
@@ -429,6 +434,7 @@ namespace fontSearchRiceStringBulder
                     IntPtr wp = Marshal.AllocCoTaskMem(Marshal.SizeOf(fmt));
                     Marshal.StructureToPtr(fmt, wp, false);
                     SendMessage(this.Handle, EM_SETCHARFORMAT, SCF_SELECTION, wp);
+                    Marshal.FreeCoTaskMem(wp);
                 }
             }
         }

@@ -327,7 +327,7 @@ namespace fontSearchRiceStringBulder
                         Tshegs1.Replace("&", "ུ");
                         Tshegs1.Replace("'", "ཧྲ");
                         Tshegs1.Replace("(", "ོ");
-                        Tshegs1.Replace(");", "༄༅");
+                        Tshegs1.Replace(")", "༄༅");
                         Tshegs1.Replace("*", "ེ");
                         Tshegs1.Replace("+", "ྃ");
                         Tshegs1.Replace(",", "ཨ");

@@ -531,8 +531,9 @@ namespace fontSearchRiceStringBulder
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
            Form2 f2 = new Form2();
-            // ShowDialog is modal. This handler waits here until Form2 closes.
+            // ShowDialog is modal. This handler waits here until Form2 closes, then frees it.
             f2.ShowDialog();
+            f2.Dispose();
         }
     }
 

@@ -12,9 +12,8 @@ namespace fontSearchRiceStringBulder
     {
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
-            // Saves richTextBox2 as RTF. An empty box shows a message instead. With exactly one
-            // character, neither branch runs.
-            if (richTextBox2.TextLength > 1)
+            // Saves richTextBox2 as RTF. An empty box shows a message instead.
+            if (richTextBox2.TextLength > 0)
             {
                 // With the dialog's default AddExtension, this extension is added when the user
                 // types a name without one.
@@ -689,8 +688,15 @@ namespace fontSearchRiceStringBulder
         private void button4_Click(object sender, EventArgs e)
         {
             // Parses richTextBox2's text as RTF. If the text is not valid RTF, the Rtf setter
-            // throws ArgumentException.
-            richTextBox1.Rtf = richTextBox2.Text;
+            // throws ArgumentException, and its message is shown instead.
+            try
+            {
+                richTextBox1.Rtf = richTextBox2.Text;
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
         }
 
@@ -704,6 +710,7 @@ namespace fontSearchRiceStringBulder
         {
             About myabout = new About();
             myabout.ShowDialog();
+            myabout.Dispose();
         }
 
         /// <summary>
