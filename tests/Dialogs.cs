@@ -18,6 +18,7 @@ namespace fontSearchRiceStringBulder.Tests
     {
         private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
+        private Form waiting;
         private readonly Timer timer = new Timer { Interval = 50 };
 
         /// <summary>Each modal window as it was shown: a message box's text, else its type name.</summary>
@@ -62,8 +63,11 @@ namespace fontSearchRiceStringBulder.Tests
         private void Tick(object sender, EventArgs e)
         {
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal && open.Visible && !seen.Contains(open));
-            if (form == null)
+            // A window is read on the tick after the one that found it, once the application has
+            // been idle and MessageBoxManager has relabelled its buttons.
+            if (form == null || form != waiting)
             {
+                waiting = form;
                 return;
             }
             seen.Add(form);
