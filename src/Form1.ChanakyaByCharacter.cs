@@ -35,7 +35,7 @@ namespace fontSearchRiceStringBulder
         //----------------------------chanakya font convert Start ----------------------
 
 
-        public void chanakya()
+        public void ConvertChanakyaByCharacter()
         {
             // Converts richTextBox1 into richTextBox2 one character at a time. Each character is
             // selected, rewritten through the table below and inserted into richTextBox2. Because
@@ -496,7 +496,7 @@ namespace fontSearchRiceStringBulder
             }
             // The clean-up passes that every converter runs, which also turn the reph marker
             // from "¸" into र्.
-            all();
+            RunCleanUpPasses();
             // These labels show the final counters so the end of the loop can be checked.
             label1.Text = "i = " + i2.ToString();
             label2.Text = "rich text lenthe = " + richTextBox1.TextLength.ToString();
@@ -717,7 +717,7 @@ namespace fontSearchRiceStringBulder
         /// Moves "ि" after the following consonant for every consonant listed, including the nukta
         /// forms.
         /// </summary>
-        public void ttt()
+        public void MoveShortIAfterConsonant()
         {
             System.Text.StringBuilder str = new StringBuilder(richTextBox2.Text);
 
@@ -785,11 +785,11 @@ namespace fontSearchRiceStringBulder
         }
 
         /// <summary>
-        /// Same marker technique as ttt, for a sign that comes before a virama and a consonant. For
-        /// example, "ि्य" becomes "+्य+ि+" and then "्यि", so the sign follows the half-form
-        /// cluster.
+        /// Same marker technique as MoveShortIAfterConsonant, for a sign that comes before a virama
+        /// and a consonant. For example, "ि्य" becomes "+्य+ि+" and then "्यि", so the sign follows
+        /// the half-form cluster.
         /// </summary>
-        public void ttt2()
+        public void MoveShortIAfterConjunct()
         {
             System.Text.StringBuilder str = new StringBuilder(richTextBox2.Text);
 

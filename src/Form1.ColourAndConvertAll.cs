@@ -23,7 +23,7 @@ namespace fontSearchRiceStringBulder
         /// that mix fonts are redone one character at a time and counted in cDyeEuAlready or
         /// contradiction.
         /// </summary>
-        private void ColourRrbTextAll(RichTextBox rtb)
+        private void ColourAndConvertAll(RichTextBox rtb)
         {
 
             // Counts whole chunks (not characters) that were all LTibetan or all Chanakya.
@@ -1208,7 +1208,7 @@ namespace fontSearchRiceStringBulder
             // The whole conversion is written in one assignment after the loop, replacing the box
             // cleared at the start.
             richTextBox2.Text = convertedCode;
-            all();
+            RunCleanUpPasses();
 
             // label1 shows whole single-font chunks, label2 single characters from mixed chunks,
             // label3 characters in other fonts from mixed chunks, and label4 the elapsed seconds.

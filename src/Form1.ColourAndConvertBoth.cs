@@ -23,7 +23,7 @@ namespace fontSearchRiceStringBulder
         /// and writes richTextBox1 while the scan reads rtb, so the new names reach the scan only
         /// when rtb is richTextBox1.
         /// </summary>
-        private void ColourRrbTextAll1(RichTextBox rtb)
+        private void ColourAndConvertBoth(RichTextBox rtb)
         {
             // These are per-run tallies for label1 to label3, starting from zero on each call.
             int colorsBlue = 0;
@@ -1222,7 +1222,7 @@ namespace fontSearchRiceStringBulder
             // Assigning Text sets plain text, so richTextBox2 receives the characters only;
             // colours and font names stay in rtb.
             richTextBox2.Text = allMIX;
-            all();
+            RunCleanUpPasses();
 
 
             // label1 to label3 show the green, blue and red counters. Green counts whole chunks,

@@ -16,7 +16,7 @@ namespace fontSearchRiceStringBulder
         /// character at a time. All output is appended in scan order and shown as plain text in
         /// richTextBox2.
         /// </summary>
-        private void ColourRrbTextHindi(RichTextBox rtb)
+        private void ColourAndConvertChanakya(RichTextBox rtb)
         {
 
             // TibetanCount counts whole 15-character chunks. MixedCount and notcount count single
@@ -667,7 +667,7 @@ namespace fontSearchRiceStringBulder
             // output box.
             richTextBox2.Text = capturedWords;
 
-            all();
+            RunCleanUpPasses();
             label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + TibetanCount;
             label2.Text = "ཕྲེང་བོད་དབྱིན་བསྲེས་པ། " + MixedCount;
             label3.Text = "བོད་ཡིག་དུ་མ་བསྒྱུར་བ། " + notcount;

@@ -14,7 +14,7 @@ namespace fontSearchRiceStringBulder
         /// characters inside mixed chunks, and red for the rest. It then fills label1 to label4
         /// with the counts and the elapsed seconds.
         /// </summary>
-        private void ColourRrbText(RichTextBox rtb)
+        private void ColourAndConvertLTibetan(RichTextBox rtb)
         {
             // correct counts whole 15-character chunks in LTibetan, while intermix and garbaje
             // count single characters inside mixed chunks. A chunk wholly in another font adds to
@@ -674,7 +674,7 @@ namespace fontSearchRiceStringBulder
             double counter = elapsedMs / 1000d; //convert to seconds
 
             richTextBox2.Text = ab;
-            all();
+            RunCleanUpPasses();
 
             label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + correct;
             label2.Text = "ཕྲེང་བོད་དབྱིན་བསྲེས་པ། " + intermix;

@@ -15,7 +15,7 @@ namespace fontSearchRiceStringBulder
         /// looked up in the table for its own font, so text that mixes fonts is handled per run.
         /// The whole result is built first and written to richTextBox2 once, after the loop.
         /// </summary>
-        public void translage()
+        public void ConvertLTibetanByCharacter()
         {
 
             string Tottext = "";
@@ -644,7 +644,8 @@ namespace fontSearchRiceStringBulder
             System.Text.StringBuilder rtf = new System.Text.StringBuilder(xx);
             // These replacements act on the raw RTF, so they hit font-table entries and any
             // literal text that matches alike. After the reload every run named LTibetan Greek or
-            // LTibetanColorado is named LTibetan, so translage's LTibetan table would apply to it.
+            // LTibetanColorado is named LTibetan, so ConvertLTibetanByCharacter's LTibetan table
+            // would apply to it.
             rtf.Replace("LTibetan Greek", "LTibetan");
             // Both ∑ and 蜡 in the raw RTF become ཁྱ before the document is reloaded.
             rtf.Replace("∑", "ཁྱ");
@@ -675,7 +676,7 @@ namespace fontSearchRiceStringBulder
                         Translet1 test = new Translet1();
                         // Translet1 receives the plain text of richTextBox1, so per-character font
                         // information is not passed to it.
-                        richTextBox2.Text = test.ConvertTextToLTibetan(richTextBox1.Text);
+                        richTextBox2.Text = test.ConvertLTibetanToUnicode(richTextBox1.Text);
                         System.Text.StringBuilder stt = new System.Text.StringBuilder(richTextBox2.Text);
                         // These two substitutions are applied to Translet1's output after the
                         // conversion, not before it.
@@ -695,7 +696,7 @@ namespace fontSearchRiceStringBulder
                           {
                               // The colouring runs on richTextBox1 before richTextBox2's font is
                               // set.
-                              ColourRrbTextAll1(richTextBox1);
+                              ColourAndConvertBoth(richTextBox1);
                               richTextBox2.Font = new Font("Atisha Bharat", 22, FontStyle.Regular);
 
                           } 
@@ -717,35 +718,36 @@ namespace fontSearchRiceStringBulder
         }
 
         /// <summary>
-        /// Runs the ttt passes in a fixed order. Every '+' is removed from richTextBox2 after each
-        /// of the first three passes, so richTextBox2 holds no '+' when ttt2, ttt3 and ttt4 start.
-        /// No such cleanup follows ttt4 or ttt5.
+        /// Runs the clean-up passes over richTextBox2 in a fixed order. Every '+' is removed from
+        /// richTextBox2 after each of the first three passes, so richTextBox2 holds no '+' when
+        /// MoveShortIAfterConjunct, MoveRephAfterVowelSign and MoveRephAfterConsonant start. No
+        /// such cleanup follows MoveRephAfterConsonant or FixClusters.
         /// </summary>
-        public void all()
+        public void RunCleanUpPasses()
         {
             // The wait message is cleared again once the first three passes are done.
             label1.Text = "ཅུང་ཙམ་སྒུག་རོགས་གནང་། ";
                 int Ss = 0;
 
-                ttt();
+                MoveShortIAfterConsonant();
                 System.Text.StringBuilder stt = new System.Text.StringBuilder(richTextBox2.Text);
                 stt.Replace("+", "");
                 richTextBox2.Text = stt.ToString();
 
-                ttt2();
+                MoveShortIAfterConjunct();
                 System.Text.StringBuilder stt2 = new System.Text.StringBuilder(richTextBox2.Text);
                 stt2.Replace("+", "");
                 richTextBox2.Text = stt2.ToString();
 
-                ttt3();
+                MoveRephAfterVowelSign();
                 System.Text.StringBuilder stt3 = new System.Text.StringBuilder(richTextBox2.Text);
                 stt3.Replace("+", "");
                 richTextBox2.Text = stt3.ToString();
                 
                 label1.Text = "";
                 Ss = 1;
-                ttt4();
-                ttt5();
+                MoveRephAfterConsonant();
+                FixClusters();
                 if (Ss == 1)
                 {
                 }

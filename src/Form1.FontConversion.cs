@@ -51,7 +51,7 @@ namespace fontSearchRiceStringBulder
 
                     // Everything from here on reads richTextBox2 as it stands after this call
                     // returns.
-                    ColourRrbText(richTextBox1);
+                    ColourAndConvertLTibetan(richTextBox1);
                  
                       richTextBox2.Font = new Font("Microsoft Himalaya", 19);
                      // This works on the RTF rather than on Text because the pattern includes the
@@ -90,7 +90,7 @@ namespace fontSearchRiceStringBulder
                 if (dr66 == DialogResult.Yes)
                 {
                     richTextBox2.Clear();
-                    ColourRrbTextHindi(richTextBox1);
+                    ColourAndConvertChanakya(richTextBox1);
 
                         richTextBox2.Font = new Font("Chanakya", 19);
                     richTextBox2.Rtf = richTextBox2.Rtf.Replace(@"\u3851?\par", "");
@@ -126,7 +126,7 @@ namespace fontSearchRiceStringBulder
                 if (dr66 == DialogResult.Yes)
                 {
                     richTextBox2.Clear();
-                    ColourRrbTextAll1(richTextBox1);
+                    ColourAndConvertBoth(richTextBox1);
 
                        richTextBox2.Rtf = richTextBox2.Rtf.Replace(@"\u3851?\par", "");
                     StringBuilder sb7 = new StringBuilder(richTextBox2.Text);
@@ -163,7 +163,7 @@ namespace fontSearchRiceStringBulder
         }
 
 
-        public void translage2()
+        public void ConvertLTibetanInPlace()
         {
             // BeginInvoke queues the whole loop on the UI thread and returns at once, so the
             // conversion runs only after the calling handler finishes. Code that reads
@@ -334,10 +334,10 @@ namespace fontSearchRiceStringBulder
 
 
 
-        public void translage3()
+        public void ConvertLTibetanInPlace2()
         {
-            // Same table as translage2. An edit to one table that is not repeated in the other
-            // makes the two conversions give different output.
+            // Same table as ConvertLTibetanInPlace. An edit to one table that is not repeated in
+            // the other makes the two conversions give different output.
             this.BeginInvoke((MethodInvoker)(() =>
             {
                 for (int i = 0; i < richTextBox1.TextLength; i++)

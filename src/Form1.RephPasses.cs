@@ -12,7 +12,7 @@ namespace fontSearchRiceStringBulder
         /// exactly three ར markers sits directly after one of the vowel signs ि, े, ै, ो or ौ.
         /// Markers after any other vowel sign, or after a bare consonant, are left in the text.
         /// </summary>
-        public void ttt3()
+        public void MoveRephAfterVowelSign()
         {
             // All edits happen on one buffer so the many Replace calls do not each build a new
             // string. The box is read once here and written once at the end.
@@ -263,11 +263,11 @@ namespace fontSearchRiceStringBulder
         }
 
         /// <summary>
-        /// Moves the reph markers that ttt3 leaves to the front. A consonant from ttt3's list, bare
-        /// or followed by ा, ी, ु, ू, ृ or ं, and then three ར markers gets "र्" in front instead:
-        /// "धमརརར" becomes "धर्म" and "कामाརརར" becomes "कार्मा".
+        /// Moves the reph markers that MoveRephAfterVowelSign leaves to the front. A consonant from
+        /// MoveRephAfterVowelSign's list, bare or followed by ा, ी, ु, ू, ृ or ं, and then three ར
+        /// markers gets "र्" in front instead: "धमརརར" becomes "धर्म" and "कामाརརར" becomes "कार्मा".
         /// </summary>
-        public void ttt4()
+        public void MoveRephAfterConsonant()
         {
             string[] consonants = {
                 "क", "ख", "ग", "घ", "ङ", "च", "छ", "ज", "झ", "ञ", "ट", "ठ", "ड", "ढ", "ण", "त",

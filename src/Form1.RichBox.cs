@@ -13,7 +13,7 @@ namespace fontSearchRiceStringBulder
         /// Rewrites all of richTextBox2 through an ordered chain of replacements. Each one runs on
         /// the output of those before it, so moving a row can change what later rows match.
         /// </summary>
-        public void ttt5()
+        public void FixClusters()
         {
             // Edits a copy so the control is written only once, at the end.
             var word = new StringBuilder(this.richTextBox2.Text);

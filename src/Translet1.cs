@@ -13,7 +13,7 @@ namespace fontSearchRiceStringBulder
         /// letter and digit and most punctuation are keys, so Latin text in the input is converted
         /// too, not kept. An empty or null input gives an empty string.
         /// </summary>
-        public string ConvertTextToLTibetan(string englishWord = "")
+        public string ConvertLTibetanToUnicode(string englishWord = "")
         {
             string chunnu = englishWord;
 

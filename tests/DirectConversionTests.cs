@@ -29,7 +29,8 @@ namespace fontSearchRiceStringBulder.Tests
             using (var dialogs = new Dialogs().Answer(DialogResult.Yes).Answer(DialogResult.OK))
             {
                 Dialogs.Get<ToolStripComboBox>(form, "toolStripComboBox2").Text = "Chanakya";
-                // º Ã ¼ ¸ are द त ा and the reph marker, which ttt4 moves to the front of ता.
+                // º Ã ¼ ¸ are द त ा and the reph marker, which MoveRephAfterConsonant moves to the
+                // front of ता.
                 form.richTextBox1.Rtf = Dialogs.Rtf("Chanakya", "ºÃ¼¸");
 
                 Dialogs.Get<ToolStripButton>(form, "toolStripButton12").PerformClick();

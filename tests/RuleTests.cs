@@ -9,11 +9,11 @@ namespace fontSearchRiceStringBulder.Tests
         {
             using (Form1 form = Dialogs.Open())
             {
-                // ttt moves ि behind क before ttt3 takes the marker after it; "+" goes after each of
-                // the first three passes.
+                // MoveShortIAfterConsonant moves ि behind क before MoveRephAfterVowelSign takes the
+                // marker after it; "+" goes after each of the first three passes.
                 form.richTextBox2.Text = "िक+རརར";
 
-                form.all();
+                form.RunCleanUpPasses();
 
                 Assert.Equal("र्कि", form.richTextBox2.Text);
             }
@@ -26,12 +26,12 @@ namespace fontSearchRiceStringBulder.Tests
             {
                 // क्ष loses its aa sign like the other consonants, though ष alone keeps it.
                 form.richTextBox2.Text = "क्ष्ा";
-                form.all();
+                form.RunCleanUpPasses();
                 Assert.Equal("क्ष", form.richTextBox2.Text);
 
                 // ि goes after the nukta letter, not between the letter and its nukta.
                 form.richTextBox2.Text = "िक़";
-                form.all();
+                form.RunCleanUpPasses();
                 Assert.Equal("क़ि", form.richTextBox2.Text);
             }
         }
@@ -40,7 +40,7 @@ namespace fontSearchRiceStringBulder.Tests
         public void Translet1KeepsWhatEarlierRowsPutOut()
         {
             // K gives ྭ, which no later row rewrites; I keeps its first row's ྙ.
-            Assert.Equal("ྭྙ", new Translet1().ConvertTextToLTibetan("KI"));
+            Assert.Equal("ྭྙ", new Translet1().ConvertLTibetanToUnicode("KI"));
         }
     }
 }
