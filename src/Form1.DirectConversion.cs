@@ -18,7 +18,7 @@ namespace fontSearchRiceStringBulder
         public void ConvertLTibetanByCharacter()
         {
 
-            string Tottext = "";
+            string converted = "";
 
             ToolStripProgressBar1.Visible = true;
             ToolStripProgressBar1.Minimum = 0;
@@ -575,19 +575,17 @@ namespace fontSearchRiceStringBulder
                
                 // Only the converted text is collected, so richTextBox2 receives plain text with
                 // none of richTextBox1's formatting.
-                Tottext += Tshegs1.ToString();
+                converted += Tshegs1.ToString();
                 
                 
             
                 // Value stays below Maximum here, because l is below the text's length.
                 ToolStripProgressBar1.Value = l;
-                ///cal out persantages
-                int persantage;
-                persantage = (int)((double)(ToolStripProgressBar1.Value - ToolStripProgressBar1.Minimum) / (double)(ToolStripProgressBar1.Maximum - ToolStripProgressBar1.Minimum) * 100);
-                this.Text = persantage.ToString()+"%";
+                int percentage = (int)((double)(ToolStripProgressBar1.Value - ToolStripProgressBar1.Minimum) / (ToolStripProgressBar1.Maximum - ToolStripProgressBar1.Minimum) * 100);
+                this.Text = percentage.ToString()+"%";
 
             }
-            richTextBox2.Text = Tottext;
+            richTextBox2.Text = converted;
             // These labels show the final loop counter, the source length and the progress bar
             // state once the conversion has finished.
             label1.Text = "i = " + l.ToString();
@@ -604,8 +602,7 @@ namespace fontSearchRiceStringBulder
             else
             {
                 
-                DialogResult IfCopied;
-                IfCopied = MsgBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།", "གལ་ཆེའི་གསལ་བརྡ།", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MsgBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།", "གལ་ཆེའི་གསལ་བརྡ།", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Resets and hides the progress display only on the completion path.
                 ToolStripProgressBar1.Value = 0;
                 ToolStripProgressBar1.Visible = false;
@@ -639,9 +636,7 @@ namespace fontSearchRiceStringBulder
         /// </summary>
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
-            string xx;
-            xx = richTextBox1.Rtf.ToString();
-            System.Text.StringBuilder rtf = new System.Text.StringBuilder(xx);
+            System.Text.StringBuilder rtf = new System.Text.StringBuilder(richTextBox1.Rtf);
             // These replacements act on the raw RTF, so they hit font-table entries and any
             // literal text that matches alike. After the reload every run named LTibetan Greek or
             // LTibetanColorado is named LTibetan, so ConvertLTibetanByCharacter's LTibetan table
@@ -652,10 +647,9 @@ namespace fontSearchRiceStringBulder
             rtf.Replace("蜡", "ཁྱ");
             rtf.Replace("LTibetanColorado", "LTibetan");
             
-            xx = rtf.ToString();
             // Assigning Rtf reloads richTextBox1 from the rewritten markup, replacing its previous
             // contents and formatting.
-            richTextBox1.Rtf = xx.ToString();
+            richTextBox1.Rtf = rtf.ToString();
 
            
             
@@ -673,10 +667,10 @@ namespace fontSearchRiceStringBulder
                       // Only Yes continues. No and Cancel leave both boxes as they are.
                       if (r == DialogResult.Yes)
                     {
-                        Translet1 test = new Translet1();
+                        Translet1 converter = new Translet1();
                         // Translet1 receives the plain text of richTextBox1, so per-character font
                         // information is not passed to it.
-                        richTextBox2.Text = test.ConvertLTibetanToUnicode(richTextBox1.Text);
+                        richTextBox2.Text = converter.ConvertLTibetanToUnicode(richTextBox1.Text);
                         System.Text.StringBuilder stt = new System.Text.StringBuilder(richTextBox2.Text);
                         // These two substitutions are applied to Translet1's output after the
                         // conversion, not before it.
@@ -710,8 +704,7 @@ namespace fontSearchRiceStringBulder
             }
             else
             {
-                DialogResult r;
-                r = MsgBox.Show("ཡིག་ཆ་མི་འདུག་སྟོང་པ་རེད་འདུག", "གལ་ཆེའི་གསལ་བརྡ།", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                MsgBox.Show("ཡིག་ཆ་མི་འདུག་སྟོང་པ་རེད་འདུག", "གལ་ཆེའི་གསལ་བརྡ།", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
             }
 
@@ -727,7 +720,6 @@ namespace fontSearchRiceStringBulder
         {
             // The wait message is cleared again once the first three passes are done.
             label1.Text = "ཅུང་ཙམ་སྒུག་རོགས་གནང་། ";
-                int Ss = 0;
 
                 MoveShortIAfterConsonant();
                 System.Text.StringBuilder stt = new System.Text.StringBuilder(richTextBox2.Text);
@@ -745,12 +737,8 @@ namespace fontSearchRiceStringBulder
                 richTextBox2.Text = stt3.ToString();
                 
                 label1.Text = "";
-                Ss = 1;
                 MoveRephAfterConsonant();
                 FixClusters();
-                if (Ss == 1)
-                {
-                }
         }
 
     }

@@ -12,29 +12,26 @@ namespace fontSearchRiceStringBulder
         {
             // The font names are rewritten in the raw RTF, font table included, so that variant
             // names become exactly "LTibetan", the name the conversion checks for.
-            string text = richTextBox1.Rtf.ToString();
-            StringBuilder sb = new StringBuilder(text);
+            StringBuilder sb = new StringBuilder(richTextBox1.Rtf);
             sb.Replace("LTibetan Greek", "LTibetan");
 
             sb.Replace("∑", "ཁྱ");
             sb.Replace("蜡", "ཁྱ");
             sb.Replace("LTibetanColorado", "LTibetan");
 
-            text = sb.ToString();
-
-            richTextBox1.Rtf = text.ToString();
+            richTextBox1.Rtf = sb.ToString();
 
             ToolStripStatusLabel1.Visible = true;
             ToolStripProgressBar1.Visible = true;
 
-            DialogResult dr66;
+            DialogResult answer;
 
 
             // The combo text must equal one of the three names exactly. Any other value, empty
             // included, falls to the warning and converts nothing.
             if (toolStripComboBox2.Text == "LTibetan")
             {
-                dr66 = CenteredMessageboxDemo.MsgBox.Show(
+                answer = CenteredMessageboxDemo.MsgBox.Show(
                   "འདི་ནི་LTibetan ཡིག་གཟུགས་མ་གཏོགས་པའི་ཡི་གེ་གང་ཡོད་ཚགས་རྒྱབ་ནས་རང་འཇག་གནས་ཐུབ་པ་ཡིན། \n " +
                   "འདི་ཅུང་ཙམ་འགོར་བོ་ཡོད། \n\n" +
                   "ཁྱེད་ཀྱིས་ LTibetan ཡིག་གཟུགས་བརྗེ་བསྒྱུར་བདམས་འདུག\n" +
@@ -45,7 +42,7 @@ namespace fontSearchRiceStringBulder
                   MessageBoxIcon.Question);
 
                 // Only Yes converts. No and Cancel both leave richTextBox2 as it was.
-                if (dr66 == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     richTextBox2.Clear();
 
@@ -80,14 +77,14 @@ namespace fontSearchRiceStringBulder
             }
             else if (toolStripComboBox2.Text == "Chanakya")
             {
-                dr66 = CenteredMessageboxDemo.MsgBox.Show(
+                answer = CenteredMessageboxDemo.MsgBox.Show(
                  "ཁྱེད་ཀྱིས་ Chanakya ཡིག་གཟུགས་བརྗེ་བསྒྱུར་བདམས་འདུག\n" +
                  "ཁྱེད་ཀྱིས་ངེས་པར་ཡིག་ཆ་འདི་ Chanaky གཅིག་གྱུར་ཡིག་གཟུགས་ལ་བསྒྱུར་རྒྱུ་ཡིན་ནམ།",
                  "གལ་ཆེའི་གསལ་བརྡ།",
                  MessageBoxButtons.YesNoCancel,
                  MessageBoxIcon.Question);
 
-                if (dr66 == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     richTextBox2.Clear();
                     ColourAndConvertChanakya(richTextBox1);
@@ -116,14 +113,14 @@ namespace fontSearchRiceStringBulder
 
             else if (toolStripComboBox2.Text == "LTibetan/Chanakya")
             {
-                dr66 = CenteredMessageboxDemo.MsgBox.Show(
+                answer = CenteredMessageboxDemo.MsgBox.Show(
                   "ཁྱེད་ཀྱིས་ LTibetan དང་ Chanakya ཡིག་གཟུགས་གཉིས་ཀ་བརྗེ་བསྒྱུར་བདམས་འདུག\n" +
                   "ཁྱེད་ཀྱིས་ངེས་པར་ཡིག་ཆ་འདི་ LTibetan དང་ Chanakya  གཅིག་གྱུར་ཡིག་གཟུགས་ལ་བསྒྱུར་རྒྱུ་ཡིན་ནམ།",
                   "གལ་ཆེའི་གསལ་བརྡ།",
                   MessageBoxButtons.YesNoCancel,
                   MessageBoxIcon.Question);
 
-                if (dr66 == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     richTextBox2.Clear();
                     ColourAndConvertBoth(richTextBox1);
@@ -150,7 +147,7 @@ namespace fontSearchRiceStringBulder
             {
                 // Only Yes and No are offered here, and the answer is not read. The dialog only
                 // informs.
-                dr66 = CenteredMessageboxDemo.MsgBox.Show(
+                CenteredMessageboxDemo.MsgBox.Show(
                 "ཡིག་ཆ་མི་འདུག་སྟོང་པ་རེད་འདུག",
                 "གལ་ཆེའི་གསལ་བརྡ།",
                 MessageBoxButtons.YesNo,
@@ -499,8 +496,7 @@ namespace fontSearchRiceStringBulder
                     // LoadFile with only a path expects RTF. Both a file that cannot be opened and
                     // content that is not valid RTF throw, and either one ends in the catch below.
                     richTextBox1.LoadFile(dlg.FileName);
-                    string text = richTextBox1.Rtf.ToString();
-                    StringBuilder sb = new StringBuilder(text);
+                    StringBuilder sb = new StringBuilder(richTextBox1.Rtf);
                     // This is the same font-name normalisation as the convert button, so freshly
                     // loaded files match the "LTibetan" name check without pressing convert first.
                     sb.Replace("LTibetan Greek", "LTibetan");
@@ -509,9 +505,7 @@ namespace fontSearchRiceStringBulder
                     sb.Replace("蜡", "ཁྱ");
                     sb.Replace("LTibetanColorado", "LTibetan");
 
-                    text = sb.ToString();
-
-                    richTextBox1.Rtf = text.ToString();
+                    richTextBox1.Rtf = sb.ToString();
                 }
 
                 catch
