@@ -19,46 +19,40 @@ namespace fontSearchRiceStringBulder
         /// <summary>
         /// Recolours rtb chunk by chunk by font, converts each LTibetan or Chanakya chunk to
         /// Unicode through ordered replacement tables, and puts the concatenated result in
-        /// richTextBox2. Whole 15-character chunks in one font are counted in cThAlready. Chunks
-        /// that mix fonts are redone one character at a time and counted in cDyeEuAlready or
-        /// contradiction.
+        /// richTextBox2. Whole 15-character chunks in one font are counted in wholeChunks. Chunks
+        /// that mix fonts are redone one character at a time and counted in mixedCharacters or
+        /// otherCharacters.
         /// </summary>
         private void ColourAndConvertAll(RichTextBox rtb)
         {
 
             // Counts whole chunks (not characters) that were all LTibetan or all Chanakya.
-            int cThAlready = 0;
+            int wholeChunks = 0;
             // Counts single characters in LTibetan or Chanakya found during the per-character pass
             // for mixed chunks.
-            int cDyeEuAlready = 0;
+            int mixedCharacters = 0;
             // Counts single characters in any other font found during the per-character pass.
             // Whole chunks in another font never add to it.
-            int contradiction = 0;
+            int otherCharacters = 0;
             // The output box is emptied first and filled once at the end with the whole
             // conversion.
             richTextBox2.Clear();
-            String yes = richTextBox1.Rtf;
             // The RTF source is rewritten as text, so these font-name variants become plain
             // "LTibetan" in the font table and pass the name test below. The same strings are also
             // replaced if they occur in the document body.
-            StringBuilder yesSb = new StringBuilder(yes);
-            yesSb.Replace("LTibetan Greek", "LTibetan");
-            yesSb.Replace("LTibetanColorado", "LTibetan");
-            yesSb.Replace("Times-Roman", "Times New Roman");
-
-            yes = yesSb.ToString();
+            StringBuilder rtf = new StringBuilder(richTextBox1.Rtf);
+            rtf.Replace("LTibetan Greek", "LTibetan");
+            rtf.Replace("LTibetanColorado", "LTibetan");
+            rtf.Replace("Times-Roman", "Times New Roman");
 
             // Reloading the RTF is what makes the renamed fonts visible to the selection checks.
             // It only affects the loop when rtb is richTextBox1, since the loop reads rtb.
-            richTextBox1.Rtf = yes;
-
-            string inTheMix = "";
+            richTextBox1.Rtf = rtf.ToString();
 
             // Started after the RTF rewrite, so the reported time covers only the chunk loop.
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
 
-            int codeConv = 0;
             string convertedCode = "";
 
             int ret = 0;
@@ -75,8 +69,6 @@ namespace fontSearchRiceStringBulder
                 ToolStripProgressBar1.Minimum = 0;
                 ToolStripProgressBar1.Maximum = rtb.TextLength;
                 ToolStripProgressBar1.Value = i;
-
-                double s = stopwatch.ElapsedMilliseconds/1000;
 
                 // p is the start of this chunk. ret moves to the start of the next one before the
                 // selection is made.
@@ -97,14 +89,12 @@ namespace fontSearchRiceStringBulder
                     if (rtb.SelectionFont.Name == "LTibetan")
                     {
                         // One count per whole chunk, whatever its length.
-                        cThAlready = cThAlready + 1;
+                        wholeChunks = wholeChunks + 1;
                         // Dark green marks a chunk converted as a single LTibetan run. Setting the
                         // colour does not change the text or font, so SelectedText below is
                         // unaffected.
                         rtb.SelectionColor = Color.DarkGreen;
-                        string fabCompon = rtb.SelectedText;
-
-                        StringBuilder sb = new StringBuilder(fabCompon);
+                        StringBuilder sb = new StringBuilder(rtb.SelectedText);
 
                         // The replacements run in order on one builder, so each line also sees the
                         // output of the lines above it. A key equal to an earlier output rewrites
@@ -372,7 +362,6 @@ namespace fontSearchRiceStringBulder
                         // The converted chunk is appended in document order. richTextBox2 is
                         // filled from this string only after the loop.
                         convertedCode = convertedCode + sb.ToString();
-                        codeConv = codeConv + 1;
                     }
                     else
                     {
@@ -382,13 +371,11 @@ namespace fontSearchRiceStringBulder
                         {
                             // Shares the whole-chunk counter with LTibetan, so label1 shows both
                             // fonts together.
-                            cThAlready = cThAlready + 1;
+                            wholeChunks = wholeChunks + 1;
                             // Medium spring green marks a chunk converted as a single Chanakya
                             // run.
                             rtb.SelectionColor = Color.MediumSpringGreen;
-                            string fabCompon = rtb.SelectedText;
-
-                            StringBuilder sb = new StringBuilder(fabCompon);
+                            StringBuilder sb = new StringBuilder(rtb.SelectedText);
 
                             // ASCII digits are converted first. Digits produced by later lines in
                             // this table are not touched again.
@@ -611,18 +598,16 @@ namespace fontSearchRiceStringBulder
 
                             // Appended in document order, like the LTibetan branch.
                             convertedCode = convertedCode + sb.ToString();
-                            codeConv = codeConv + 1;
                         }
                         else
                         { 
 
                             // A whole chunk in any other font is marked red but still copied to
                             // the output. Only the two symbols below are changed, and neither the
-                            // contradiction nor the per-character counter is increased.
+                            // otherCharacters nor the per-character counter is increased.
                             rtb.SelectionColor = Color.Red;
 
-                            string fabCompon = rtb.SelectedText;
-                            StringBuilder sb = new StringBuilder(fabCompon);
+                            StringBuilder sb = new StringBuilder(rtb.SelectedText);
 
                             sb.Replace("μ", "ྷ");
                             sb.Replace("_", "༈");
@@ -630,32 +615,25 @@ namespace fontSearchRiceStringBulder
                             // As in the per-character pass, the text of an other-font chunk is
                             // kept in the output.
                             convertedCode = convertedCode + sb.ToString();
-                            codeConv = codeConv + 1;
 
                         }
                     }
                 }
-                catch (Exception theEx)
+                catch (Exception)
                 {
                     // Entered when SelectionFont was null because the chunk mixes fonts. Nothing
                     // in the try block has been appended for this chunk yet, so the per-character
                     // pass below produces all of its output.
-                    string mix = "the mix";
-                    inTheMix = inTheMix + mix;
-
-                    string hel = "hello";
-                    string fabCompon = rtb.SelectedText;
-                    char[] fabComparts = fabCompon.ToCharArray();
-
                     // ret was already moved 15 past this chunk's start. For a chunk starting at
-                    // 30: ret is 45, p_plus is 44, and ret, p_dis and hello all become 30.
-                    int p_plus = ret - 1;
+                    // 30: ret is 45, chunkEnd is 44, and ret, p_dis and chunkStart all become 30.
+                    int chunkEnd = ret - 1;
                     int p_dis = ret = ret - 15;
-                    int hello = ret;
+                    int chunkStart = ret;
 
-                    // k runs from hello to p_plus inclusive, which is the chunk's 15 positions (30
-                    // to 44 in the example). ret therefore ends at 45, where the next chunk starts.
-                    for (int k = hello; k <= p_plus; k++)
+                    // k runs from chunkStart to chunkEnd inclusive, which is the chunk's 15
+                    // positions (30 to 44 in the example). ret therefore ends at 45, where the next
+                    // chunk starts.
+                    for (int k = chunkStart; k <= chunkEnd; k++)
                     {
 
 
@@ -675,13 +653,12 @@ namespace fontSearchRiceStringBulder
                             if (rtb.SelectionFont.Name == "LTibetan")
                             {
                                 // Counted per character, unlike the whole-chunk counter.
-                                cDyeEuAlready = cDyeEuAlready + 1;
+                                mixedCharacters = mixedCharacters + 1;
                                 // Blue marks an LTibetan character taken from a chunk that mixed
                                 // fonts.
                                 rtb.SelectionColor = Color.Blue;
 
-                                string fabCompo = rtb.SelectedText;
-                                StringBuilder sb = new StringBuilder(fabCompo);
+                                StringBuilder sb = new StringBuilder(rtb.SelectedText);
 
 
                                 sb.Replace("ྭ", "ྜྲ");
@@ -945,13 +922,12 @@ namespace fontSearchRiceStringBulder
                                 {
                                     // Chanakya characters in a mixed chunk share the per-character
                                     // counter with LTibetan.
-                                    cDyeEuAlready = cDyeEuAlready + 1;
+                                    mixedCharacters = mixedCharacters + 1;
                                     // This blue-green colour marks a Chanakya character taken from
                                     // a mixed chunk.
                                     rtb.SelectionColor = Color.FromArgb(102, 204, 204);
 
-                                    string fabCompo = rtb.SelectedText;
-                                    StringBuilder sb = new StringBuilder(fabCompo);
+                                    StringBuilder sb = new StringBuilder(rtb.SelectedText);
 
 
 
@@ -1176,7 +1152,7 @@ namespace fontSearchRiceStringBulder
                                 {
                                     // Counts characters in neither known font. These are the only
                                     // characters that label3 reports.
-                                    contradiction = contradiction + 1;
+                                    otherCharacters = otherCharacters + 1;
 
                                     // Red is also the colour for whole other-font chunks, so the
                                     // colour alone does not show which path marked the text.
@@ -1184,8 +1160,7 @@ namespace fontSearchRiceStringBulder
 
                                     // The text is copied unchanged, so characters in other fonts
                                     // from a mixed chunk keep their place in richTextBox2.
-                                    string fabCompo = rtb.SelectedText;
-                                    convertedCode = convertedCode + fabCompo;
+                                    convertedCode = convertedCode + rtb.SelectedText;
 
                                     p_dis = ret;
 
@@ -1194,16 +1169,11 @@ namespace fontSearchRiceStringBulder
                             }
                         }
                     }
-
-                    // One increment per mixed chunk, however many characters the per-character
-                    // pass handled.
-                    codeConv = codeConv + 1;
                 }
             }
             stopwatch.Stop();
-            long extractedTime = stopwatch.ElapsedMilliseconds;
             // Dividing by 1000d keeps the fraction, so 2350 ms is reported as 2.35 seconds.
-            double converedTime = extractedTime / 1000d;
+            double seconds = stopwatch.ElapsedMilliseconds / 1000d;
 
             // The whole conversion is written in one assignment after the loop, replacing the box
             // cleared at the start.
@@ -1212,12 +1182,12 @@ namespace fontSearchRiceStringBulder
 
             // label1 shows whole single-font chunks, label2 single characters from mixed chunks,
             // label3 characters in other fonts from mixed chunks, and label4 the elapsed seconds.
-            label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + cThAlready;
-            label2.Text = "ཕྲེང་བོད་དབྱིན་བསྲེས་པ། " + cDyeEuAlready;
-            label3.Text = "བོད་ཡིག་དུ་མ་བསྒྱུར་བ། " + contradiction;
-            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + converedTime + " འགོར།";
+            label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + wholeChunks;
+            label2.Text = "ཕྲེང་བོད་དབྱིན་བསྲེས་པ། " + mixedCharacters;
+            label3.Text = "བོད་ཡིག་དུ་མ་བསྒྱུར་བ། " + otherCharacters;
+            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + seconds + " འགོར།";
 
-            MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།\n དུན་ཡིན་སྐར་ཆ། " + converedTime + " འགོར།");
+            MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།\n དུན་ཡིན་སྐར་ཆ། " + seconds + " འགོར།");
 
             // Resets the bar after the run. 0 is always within the Minimum set in the loop.
             ToolStripProgressBar1.Value = 0;

@@ -49,16 +49,12 @@ namespace fontSearchRiceStringBulder
             // The renamed RTF must be loaded back before the loop, because the branches compare
             // SelectionFont.Name against the new names.
             richTextBox1.Rtf = allRtf;
-            // end
             var allMIX = "";
             // The stopwatch starts after the RTF renaming, so that step is not part of the
             // reported time.
             Stopwatch sw = new Stopwatch();//This is use to time how long it takes to convert the whole document
             sw.Start();//Time starts
-            string mixText = "";
             int everyXcharacters = 0;
-            int checkitbackward = 0;
-            //main loop start
 
             for (int Loop = 0; Loop <= rtb.TextLength; Loop += 15)
 
@@ -69,12 +65,8 @@ namespace fontSearchRiceStringBulder
                 // end of the text. Maximum is reset to TextLength on every pass, and the loop
                 // condition keeps Value = Loop within it.
                 ToolStripProgressBar1.Minimum = 0;
-                ToolStripProgressBar1.Maximum = (int)rtb.TextLength;
+                ToolStripProgressBar1.Maximum = rtb.TextLength;
                 ToolStripProgressBar1.Value = Loop;
-
-                // The long millisecond count is divided as an integer before conversion to double,
-                // so 1999 ms gives 1, not 1.999.
-                double timetaken = sw.ElapsedMilliseconds / 1000;// This counts how many seconds
 
 
                 // everyXcharacters2 keeps the start of this chunk, and everyXcharacters moves to
@@ -102,12 +94,11 @@ namespace fontSearchRiceStringBulder
                         // next are unaffected. The colour stays on rtb as a record of how each
                         // chunk was handled.
                         rtb.SelectionColor = Color.DarkGreen;
-                        string Text = rtb.SelectedText; // This selects what the user highlights
                         // Each Replace scans the whole buffer in turn, ordinal and case-sensitive,
                         // so a line always works on the output of every earlier line. No key in
                         // this table is a Devanagari character, so Devanagari already written is
                         // never rewritten by a later line.
-                        StringBuilder picker = new StringBuilder(Text);
+                        StringBuilder picker = new StringBuilder(rtb.SelectedText);
 
 
                         // In this section we replace the picker text with the unicode formating
@@ -352,21 +343,15 @@ namespace fontSearchRiceStringBulder
                         // Chunks are appended in scan order, so richTextBox2 receives the text in
                         // the order it appears in rtb.
                         allMIX = allMIX + picker.ToString();
-
-                        // checkitbackward rises once per chunk in every branch, and once per
-                        // fallback at the end of the catch.
-                        checkitbackward += 1;
-
                     }
                     else if ((rtb.SelectionFont.Name == "LTibetan"))
                     {
                         colorsGreen += 1;
                         rtb.SelectionColor = Color.DarkGreen;
-                        string Text = rtb.SelectedText; // This selects what the user highlights
                         // Replacement here is again sequential, ordinal and case-sensitive. In
                         // this table some later keys are themselves Tibetan output characters, so
                         // the order of the lines also decides what some earlier outputs end up as.
-                        StringBuilder picker = new StringBuilder(Text);
+                        StringBuilder picker = new StringBuilder(rtb.SelectedText);
 
 
                         // we make a string binder and replace all the LTibetan fonts with unicode
@@ -623,7 +608,6 @@ namespace fontSearchRiceStringBulder
                         // because some keys expand to several code points and some are deleted.
                         allMIX = allMIX + picker.ToString();
 
-                        checkitbackward += 1;
                     }
 
 
@@ -633,12 +617,10 @@ namespace fontSearchRiceStringBulder
                         // A chunk in any font other than the two handled ones is coloured red and
                         // copied to the output unchanged. This branch does not add to colorsRed.
                         rtb.SelectionColor = Color.Red;
-                        string Text = rtb.SelectedText; // This selects what the user highlights
-                        StringBuilder picker = new StringBuilder(Text);
+                        StringBuilder picker = new StringBuilder(rtb.SelectedText);
 
 
                         allMIX = allMIX + picker.ToString();
-                        checkitbackward += 1;
                     }
 
 
@@ -652,14 +634,7 @@ namespace fontSearchRiceStringBulder
                 catch (Exception)
                 {
                     // this puts down the colors when we realize there is a mix of fonts in the document or an error
-                    var mixItUp = "the mix";
-                    mixText += mixItUp;
-                    string meow = "hello";
                     // we write the code to go word by word to deal with the downturn of the helper we had
-                    char[] letters = (rtb.SelectedText).ToCharArray();
-
-
-                    //main loop
                     int currentword = everyXcharacters - 1;
 
                     // The chained assignment sets both everyXcharacters and flagstart back to the
@@ -698,8 +673,7 @@ namespace fontSearchRiceStringBulder
                                 // up to 15 to colorsBlue.
                                 colorsBlue += 1;
                                 rtb.SelectionColor = Color.Blue;
-                                string Text = rtb.SelectedText;
-                                StringBuilder Chasedword = new StringBuilder(Text);
+                                StringBuilder Chasedword = new StringBuilder(rtb.SelectedText);
 
                                 // we make a string binder and replace all the Chanakya fonts with unicode
                                 Chasedword.Replace("1", "१");
@@ -930,8 +904,7 @@ namespace fontSearchRiceStringBulder
                             {
                                 colorsBlue += 1;
                                 rtb.SelectionColor = Color.Blue;
-                                string Text = rtb.SelectedText;
-                                StringBuilder Chasedword = new StringBuilder(Text);
+                                StringBuilder Chasedword = new StringBuilder(rtb.SelectedText);
 
 
                                 // we make a string binder and replace all the Tibetan fonts with unicode
@@ -1195,8 +1168,7 @@ namespace fontSearchRiceStringBulder
                                 // counted, so label3 reports characters from mixed chunks only.
                                 colorsRed += 1;
                                 rtb.SelectionColor = Color.Red;
-                                string Text = rtb.SelectedText; // This selects what the user highlights
-                                StringBuilder Chasedword = new StringBuilder(Text);
+                                StringBuilder Chasedword = new StringBuilder(rtb.SelectedText);
 
 
                                 allMIX = allMIX + Chasedword.ToString();
@@ -1205,20 +1177,13 @@ namespace fontSearchRiceStringBulder
                         }
 
                     }
-
-
-                    // A fallback counts once here, however many characters it walked.
-                    checkitbackward += 1;
                 }
 
             }
-            //main loop ends
             //timer of how much time the program took to convert it
             sw.Stop();
-            var howLongInMilliseconds = sw.ElapsedMilliseconds;
-            // Dividing by 1000d keeps the fraction, so 2350 ms gives 2.35 seconds, unlike the
-            // truncated value inside the loop.
-            double ta = howLongInMilliseconds / 1000d;
+            // Dividing by 1000d keeps the fraction, so 2350 ms gives 2.35 seconds.
+            double seconds = sw.ElapsedMilliseconds / 1000d;
             // Assigning Text sets plain text, so richTextBox2 receives the characters only;
             // colours and font names stay in rtb.
             richTextBox2.Text = allMIX;
@@ -1227,14 +1192,14 @@ namespace fontSearchRiceStringBulder
 
             // label1 to label3 show the green, blue and red counters. Green counts whole chunks,
             // while blue and red count single characters.
-            label1.Text = "ཕྲེང་ཆ་ཚང་སྒྱུར་དགོས་པ། " + colorsGreen.ToString(); ;
-            label2.Text = "ཕྲེང་བསྲེས་མ། " + colorsBlue.ToString(); ;
-            label3.Text = "མ་བསྒྱུར་བ། " + colorsRed.ToString(); ;
+            label1.Text = "ཕྲེང་ཆ་ཚང་སྒྱུར་དགོས་པ། " + colorsGreen.ToString();
+            label2.Text = "ཕྲེང་བསྲེས་མ། " + colorsBlue.ToString();
+            label3.Text = "མ་བསྒྱུར་བ། " + colorsRed.ToString();
 
-            // ta.ToString() and the concatenation in the message box both format with the current
-            // culture, so the decimal separator follows the system settings.
-            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + ta.ToString() + " འགོར།";
-            MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།\n དུན་ཡིན་སྐར་ཆ། " + ta + " འགོར།");
+            // seconds.ToString() and the concatenation in the message box both format with the
+            // current culture, so the decimal separator follows the system settings.
+            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + seconds.ToString() + " འགོར།";
+            MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།\n དུན་ཡིན་སྐར་ཆ། " + seconds + " འགོར།");
 
             // Resets the bar after the run; Maximum keeps the last TextLength.
             ToolStripProgressBar1.Value = 0;
@@ -1243,7 +1208,7 @@ namespace fontSearchRiceStringBulder
 
 
 
-        }//main routine end
+        }
 
 
 

@@ -19,42 +19,35 @@ namespace fontSearchRiceStringBulder
         private void ColourAndConvertChanakya(RichTextBox rtb)
         {
 
-            // TibetanCount counts whole 15-character chunks. MixedCount and notcount count single
+            // ChanakyaCount counts whole 15-character chunks. MixedCount and notcount count single
             // characters inside mixed chunks, so the three label figures are in different units.
-            int TibetanCount = 0;
+            int ChanakyaCount = 0;
             int MixedCount = 0;
             int notcount = 0;
             // The output box is emptied first, so each run shows only this scan's result.
             richTextBox2.Clear();
-            string a = richTextBox1.Rtf;
-            System.Text.StringBuilder s = new System.Text.StringBuilder(a);
+            System.Text.StringBuilder rtf = new System.Text.StringBuilder(richTextBox1.Rtf);
 
 
             // These edits rewrite font names in the RTF font table, not in the visible text. Text
             // in the first font is then reported as "Chanakya" and passes the name check below.
             // They must run before the scan, because the scan reads fonts from the reloaded box.
-            s.Replace("Microsoft Sans Serif", "Chanakya");
-            s.Replace("LTibetanColorado", "LTibetan");
-            s.Replace("Times-Roman", "Times New Roman");
+            rtf.Replace("Microsoft Sans Serif", "Chanakya");
+            rtf.Replace("LTibetanColorado", "LTibetan");
+            rtf.Replace("Times-Roman", "Times New Roman");
 
-            a = s.ToString();
             // Assigning Rtf reloads the whole box, so the renamed fonts are in place before any
             // selection is made.
-            richTextBox1.Rtf = a;
+            richTextBox1.Rtf = rtf.ToString();
 
 
 
-            int x = 0;
-            string serch = "";
             string capturedWords = "";
 
-            string mixeds = "";
             Stopwatch stopWatch = new Stopwatch();
             stopWatch.Start();
 
-            string str = "";
             int lastIndex = 0;
-            int len = 0;
             // j goes 0, 15, 30, … while it does not exceed TextLength. With 40 characters there
             // are three passes, at 0, 15 and 30. Empty text still gets one pass, at 0.
             for (int j = 0; j <= rtb.TextLength; j += 15)
@@ -66,7 +59,6 @@ namespace fontSearchRiceStringBulder
                 // stays in range.
                 ToolStripProgressBar1.Maximum = rtb.TextLength;
                 ToolStripProgressBar1.Value = j;
-                long elapsedMs = stopWatch.ElapsedMilliseconds / 1000;
                 int selPosit = lastIndex;
 
                 // lastIndex, not j, decides where the next selection starts. The mixed-font path
@@ -86,13 +78,12 @@ namespace fontSearchRiceStringBulder
                     // the RTF edits above.
                     if (rtb.SelectionFont.Name == "Chanakya")
                     {
-                        TibetanCount++;
+                        ChanakyaCount++;
 
 
                         rtb.SelectionColor = Color.DarkGreen;
 
-                        serch = rtb.SelectedText;
-                        StringBuilder temp = new StringBuilder(serch);
+                        StringBuilder temp = new StringBuilder(rtb.SelectedText);
 
 
                         // Every Replace scans the whole buffer, including text produced by earlier
@@ -327,7 +318,6 @@ namespace fontSearchRiceStringBulder
                         // between them.
                         capturedWords += temp.ToString();
 
-                        x++;
                     }
 
 
@@ -338,12 +328,8 @@ namespace fontSearchRiceStringBulder
                         // unconverted.
                         rtb.SelectionColor = Color.Red;
 
-                        str = rtb.SelectedText;
-                        StringBuilder molik = new StringBuilder(str);
+                        capturedWords += rtb.SelectedText;
 
-                        capturedWords += molik.ToString();
-
-                        x++;
                     }
 
 
@@ -353,15 +339,8 @@ namespace fontSearchRiceStringBulder
                 catch (Exception)
                 {
 
-                    mixeds += "the mix";
-
-                    var s1 = "hello";
-
-                    serch = rtb.SelectedText;
-
                     // The catch block needs the chunk's start again. lastIndex was already
                     // advanced by 15, so it is stepped back.
-                    char[] arr = serch.ToCharArray();
                     int Index;
                     int SelecPointBefore;
                     int l;
@@ -393,8 +372,7 @@ namespace fontSearchRiceStringBulder
                                 // they stand apart from whole-chunk matches in green.
                                 rtb.SelectionColor = Color.Blue;
 
-                                str = rtb.SelectedText;
-                                StringBuilder temp = new StringBuilder(str);
+                                StringBuilder temp = new StringBuilder(rtb.SelectedText);
 
                                 // This is the same table, in the same order, as the whole-chunk
                                 // path above. A change to a mapping has to be made in both places,
@@ -633,10 +611,7 @@ namespace fontSearchRiceStringBulder
 
                                 rtb.SelectionColor = Color.Red;
 
-                                str = rtb.SelectedText;
-                                StringBuilder molik = new StringBuilder(str);
-
-                                capturedWords += molik.ToString();
+                                capturedWords += rtb.SelectedText;
 
                                 // The same re-alignment as on the Chanakya branch, so both
                                 // branches leave the walk at the same position.
@@ -647,7 +622,6 @@ namespace fontSearchRiceStringBulder
 
 
                     }
-                    x++;
 
                 }
 
@@ -658,21 +632,20 @@ namespace fontSearchRiceStringBulder
             stopWatch.Stop();
 
 
-            long elapsnoTime = stopWatch.ElapsedMilliseconds;
             // Dividing by 1000d gives a fractional result: 2345 ms becomes 2.345 seconds. An
             // integer division by 1000 would give 2.
-            double sec1 = Convert.ToDouble(elapsnoTime / 1000d);
+            double seconds = stopWatch.ElapsedMilliseconds / 1000d;
 
             // Text, not Rtf, is assigned, so the colours applied to rtb do not carry over to the
             // output box.
             richTextBox2.Text = capturedWords;
 
             RunCleanUpPasses();
-            label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + TibetanCount;
+            label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + ChanakyaCount;
             label2.Text = "ཕྲེང་བོད་དབྱིན་བསྲེས་པ། " + MixedCount;
             label3.Text = "བོད་ཡིག་དུ་མ་བསྒྱུར་བ། " + notcount;
-            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + sec1 + " འགོར།";
-            System.Windows.Forms.MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།" + '\n' + " དུན་ཡིན་སྐར་ཆ། " + sec1 + " འགོར།");
+            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + seconds + " འགོར།";
+            System.Windows.Forms.MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།" + '\n' + " དུན་ཡིན་སྐར་ཆ། " + seconds + " འགོར།");
 
             // This resets the progress bar so the next run starts from empty.
             ToolStripProgressBar1.Value = 0;

@@ -16,12 +16,12 @@ namespace fontSearchRiceStringBulder
         /// </summary>
         private void ColourAndConvertLTibetan(RichTextBox rtb)
         {
-            // correct counts whole 15-character chunks in LTibetan, while intermix and garbaje
+            // correct counts whole 15-character chunks in LTibetan, while intermix and garbage
             // count single characters inside mixed chunks. A chunk wholly in another font adds to
             // none of them, so the labels mix units.
             int correct = 0;
             int intermix = 0;
-            int garbaje = 0;
+            int garbage = 0;
             richTextBox2.Clear();
             string str = richTextBox1.Rtf;
             // This is a plain string replace over the whole RTF, so matching words in the body
@@ -31,17 +31,14 @@ namespace fontSearchRiceStringBulder
             replaceDummyLTibetanGreekToLT.Replace("LTibetan Greek", "LTibetan");
             replaceDummyLTibetanGreekToLT.Replace("LTibetanColorado", "LTibetan");
             replaceDummyLTibetanGreekToLT.Replace("Times-Roman", "Times New Roman");
-            // end of RTF text box replacments
             str = replaceDummyLTibetanGreekToLT.ToString();
             // The renamed fonts take effect only once the RTF is loaded back here, and this has to
             // happen before any selection font is read.
             richTextBox1.Rtf = str;
-            string mix = "";
             // The stopwatch starts after the RTF rewrite, so the reported time covers only the
             // chunk loop.
             Stopwatch stopWatch = new Stopwatch();
             stopWatch.Start();
-            int autolines = 0;
             string ab = "";
             int f = 0;
             int pp = 0;
@@ -59,16 +56,14 @@ namespace fontSearchRiceStringBulder
                 // the same for the whole loop.
                 ToolStripProgressBar1.Maximum = rtb.TextLength; // Passing the counter value to ToolStripProgressBar1
                 ToolStripProgressBar1.Value = cc;
-                double minutes = stopWatch.ElapsedMilliseconds / 1000;
 
                 int j = pp;
                 // pp is advanced before the select, which is why the catch block subtracts 15 to
                 // get back to this chunk's start.
                 pp = pp + 15;
-                int myint = j;
                 // A selection running past the end of the text stops at the end, so the last chunk
                 // may be shorter than 15 characters.
-                rtb.Select(myint, 15);
+                rtb.Select(j, 15);
 
                 try
                 {
@@ -81,8 +76,7 @@ namespace fontSearchRiceStringBulder
                     {
                         correct++;
                         rtb.SelectionColor = System.Drawing.Color.DarkGreen;
-                        String sab = rtb.SelectedText;
-                        StringBuilder sb = new StringBuilder(sab);
+                        StringBuilder sb = new StringBuilder(rtb.SelectedText);
                         // Each Replace works on the output of every earlier one, so order matters.
                         // A later key that an earlier line has already consumed never matches, and
                         // a later key that occurs in an earlier output rewrites it. Keys mapped to
@@ -342,28 +336,20 @@ namespace fontSearchRiceStringBulder
                         // Chunks are appended in text order, so ab, and richTextBox2 after the
                         // loop, keep the order of the source.
                         ab = ab + sb;
-                        autolines++;
                     }
                     else
                     {
                         // In a chunk wholly in another font, only μ and _ are converted, and all
                         // other characters are copied as they are. No counter changes here.
                         rtb.SelectionColor = System.Drawing.Color.Red;
-                        String sab = rtb.SelectedText;
-                        StringBuilder sb = new StringBuilder(sab);
+                        StringBuilder sb = new StringBuilder(rtb.SelectedText);
                         sb.Replace("μ", "ྷ");
                         sb.Replace("_", "༈");
                         ab = ab + sb.ToString();
-                        autolines++;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string mu = "the mix";
-                    mix = mix + mu;
-                    string ff = "hello";
-                    string sab = rtb.SelectedText;
-                    char[] Array = sab.ToCharArray();
                     int mreset = pp - 1;
                     // pp was already moved 15 past the chunk start, so subtracting 15 puts both pp
                     // and g back on the chunk start. mreset was taken before this, from the
@@ -388,9 +374,7 @@ namespace fontSearchRiceStringBulder
                         {
                             intermix++;
                             rtb.SelectionColor = System.Drawing.Color.Blue;
-                            string sa3 = rtb.SelectedText;
-
-                            StringBuilder sb1 = new StringBuilder(sa3);
+                            StringBuilder sb1 = new StringBuilder(rtb.SelectedText);
                             sb1.Replace("ྭ", "ྜྲ");
                             sb1.Replace("?", "ཧྲ");
                             sb1.Replace("ChrW(&H201C)", "ྡ");
@@ -646,11 +630,9 @@ namespace fontSearchRiceStringBulder
                         else
                         {
                             //sequence if is NOT tibetan get RED as A COLOR
-                            garbaje++;
+                            garbage++;
                             rtb.SelectionColor = System.Drawing.Color.Red;
-                            string sa3 = rtb.SelectedText;
-
-                            StringBuilder sb1 = new StringBuilder(sa3);
+                            StringBuilder sb1 = new StringBuilder(rtb.SelectedText);
                             // Only μ is converted here. Unlike the red chunk path, _ is copied
                             // unchanged.
                             sb1.Replace("μ", "ྷ");
@@ -658,7 +640,6 @@ namespace fontSearchRiceStringBulder
                             g = pp;
                         }
                     }
-                    autolines++;
                 }
 
                 // cc always moves 15 per pass, as pp does, mixed chunks included, and only cc ends
@@ -668,20 +649,19 @@ namespace fontSearchRiceStringBulder
 
             stopWatch.Stop();
 
-            long elapsedMs = stopWatch.ElapsedMilliseconds;
             // Dividing by a double keeps the fraction, so 2345 ms gives 2.345 seconds, where
             // integer division would give 2.
-            double counter = elapsedMs / 1000d; //convert to seconds
+            double seconds = stopWatch.ElapsedMilliseconds / 1000d;
 
             richTextBox2.Text = ab;
             RunCleanUpPasses();
 
             label1.Text = "ཕྲེང་ཆ་ཚང་བོད་ཡིག་ཡིན་པ། " + correct;
             label2.Text = "ཕྲེང་བོད་དབྱིན་བསྲེས་པ། " + intermix;
-            label3.Text = "བོད་ཡིག་དུ་མ་བསྒྱུར་བ། " + garbaje;
-            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + counter + " འགོར།";
+            label3.Text = "བོད་ཡིག་དུ་མ་བསྒྱུར་བ། " + garbage;
+            label4.Text = "ཁྱོན་བསྡོམས་ཀྱི་དུས་ཡིན།  སྐར་ཆ། " + seconds + " འགོར།";
 
-            MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།" + "\n " + "དུན་ཡིན་སྐར་ཆ། " + counter + " འགོར།");
+            MessageBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།" + "\n " + "དུན་ཡིན་སྐར་ཆ། " + seconds + " འགོར།");
             // MessageBox.Show blocks until the box is closed, so the bar is reset only then.
             ToolStripProgressBar1.Value = 0;
         }
