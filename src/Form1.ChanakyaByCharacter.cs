@@ -32,7 +32,6 @@ namespace fontSearchRiceStringBulder
 
      
 
-        //----------------------------chanakya font convert Start ----------------------
 
 
         public void ConvertChanakyaByCharacter()
@@ -487,7 +486,7 @@ namespace fontSearchRiceStringBulder
                 // This scales (Value - Minimum) / (Maximum - Minimum) to a percentage and
                 // truncates it through the int cast. For example, Value 25 in a range of 0 to 100
                 // gives 25.
-                int percentage = (int)(((double)(ToolStripProgressBar1.Value - ToolStripProgressBar1.Minimum) / (double)(ToolStripProgressBar1.Maximum - ToolStripProgressBar1.Minimum)) * 100);
+                int percentage = (int)(((double)(ToolStripProgressBar1.Value - ToolStripProgressBar1.Minimum) / (ToolStripProgressBar1.Maximum - ToolStripProgressBar1.Minimum)) * 100);
                 this.Text = (percentage.ToString() + "%");
 
                 // i2 is reset from i at the top of each pass. After the last pass it equals
@@ -506,7 +505,7 @@ namespace fontSearchRiceStringBulder
             if (i2 >= ToolStripProgressBar1.Maximum)
             {
 
-                DialogResult dr = CenteredMessageboxDemo.MsgBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།", "གལ་ཆེའི་གསལ་བརྡ།", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                CenteredMessageboxDemo.MsgBox.Show("ཡིག་ཆ་འདི་ལེགས་པར་བསྒྱུར་ཟིན།", "གལ་ཆེའི་གསལ་བརྡ།", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 
                 // Resets the bar and hides it and the status label, ready for the next run.
@@ -517,7 +516,6 @@ namespace fontSearchRiceStringBulder
             }
         }
 
-        //--------------------------------chanakya font convert End----------------------
 
 
 

@@ -312,8 +312,8 @@ namespace fontSearchRiceStringBulder
             {
                 get
                 {
-                    Font 修改 = this.Font;
-                    if (this.SelectionLength == 0) 修改 = this.SelectionFont;
+                    Font font = this.Font;
+                    if (this.SelectionLength == 0) font = this.SelectionFont;
                     else
                     {
                         using (RichBox rb = new RichBox())
@@ -322,10 +322,10 @@ namespace fontSearchRiceStringBulder
                             rb.SelectAll();
                             rb.SelectedRtf = this.SelectedRtf;
                             rb.Select(0, 1);
-                            修改 = rb.SelectionFont;
+                            font = rb.SelectionFont;
                         }
                     }
-                    return 修改;
+                    return font;
                 }
             }
 

@@ -508,7 +508,7 @@ namespace fontSearchRiceStringBulder
         }
 
         /// <summary>
-        /// Konstructor
+        /// Constructor
         /// </summary>
         public Form1()
         {
@@ -550,9 +550,9 @@ namespace fontSearchRiceStringBulder
                 }
             }
         }
-        #endregion Wachtdog
+        #endregion Watcher
 
-        #region Color adn style
+        #region Color and style
 
         /// <summary>
         /// Case-sensitive search of richTextBox2 that paints each match red on yellow and shows the
@@ -599,7 +599,7 @@ namespace fontSearchRiceStringBulder
 
 
 
-        #endregion Color adn style
+        #endregion Color and style
         #endregion
     }
 

@@ -13,11 +13,9 @@ namespace fontSearchRiceStringBulder
         /// letter and digit and most punctuation are keys, so Latin text in the input is converted
         /// too, not kept. An empty or null input gives an empty string.
         /// </summary>
-        public string ConvertLTibetanToUnicode(string englishWord = "")
+        public string ConvertLTibetanToUnicode(string text = "")
         {
-            string chunnu = englishWord;
-
-            var word = new StringBuilder(chunnu);
+            var word = new StringBuilder(text);
             word.Replace("ྭ", "ྜྲ");
             word.Replace("?", "ཧྲ");
             word.Replace("ChrW(&H201C)", "ྡ");
@@ -272,9 +270,7 @@ namespace fontSearchRiceStringBulder
             word.Replace("μ", "ྷ");
             word.Replace("∑", "ཁྱ");
             word.Replace("‘", "ྣ");
-            chunnu = word.ToString();
-
-            return chunnu;
+            return word.ToString();
         }
     }
 }
