@@ -56,7 +56,6 @@ namespace fontSearchRiceStringBulder
             string convertedCode = "";
 
             int ret = 0;
-            int totalRet = 0;
 
             // i steps 15 and only drives the progress bar and the loop end. The selection position
             // is ret, which also steps 15, a mixed chunk included. With TextLength 40 the passes

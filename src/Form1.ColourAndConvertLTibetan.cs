@@ -23,24 +23,21 @@ namespace fontSearchRiceStringBulder
             int intermix = 0;
             int garbage = 0;
             richTextBox2.Clear();
-            string str = richTextBox1.Rtf;
             // This is a plain string replace over the whole RTF, so matching words in the body
             // text change as well as the font table entries. Afterwards, runs in these variants
             // read back as exactly "LTibetan", the only name the loop accepts as legacy text.
-            StringBuilder replaceDummyLTibetanGreekToLT = new StringBuilder(str);
-            replaceDummyLTibetanGreekToLT.Replace("LTibetan Greek", "LTibetan");
-            replaceDummyLTibetanGreekToLT.Replace("LTibetanColorado", "LTibetan");
-            replaceDummyLTibetanGreekToLT.Replace("Times-Roman", "Times New Roman");
-            str = replaceDummyLTibetanGreekToLT.ToString();
+            StringBuilder rtf = new StringBuilder(richTextBox1.Rtf);
+            rtf.Replace("LTibetan Greek", "LTibetan");
+            rtf.Replace("LTibetanColorado", "LTibetan");
+            rtf.Replace("Times-Roman", "Times New Roman");
             // The renamed fonts take effect only once the RTF is loaded back here, and this has to
             // happen before any selection font is read.
-            richTextBox1.Rtf = str;
+            richTextBox1.Rtf = rtf.ToString();
             // The stopwatch starts after the RTF rewrite, so the reported time covers only the
             // chunk loop.
             Stopwatch stopWatch = new Stopwatch();
             stopWatch.Start();
             string ab = "";
-            int f = 0;
             int pp = 0;
             int cc = 0;
             // With <=, a pass also runs when cc equals TextLength, as with an empty box or a
