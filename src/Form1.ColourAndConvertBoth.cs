@@ -32,23 +32,21 @@ namespace fontSearchRiceStringBulder
             // The output box is emptied first, and allMIX is written to it in one step after the
             // scan.
             richTextBox2.Clear();
-            string allRtf = richTextBox1.Rtf;
-            StringBuilder rtfStr = new StringBuilder(allRtf);
+            StringBuilder rtf = new StringBuilder(richTextBox1.Rtf);
 
             // we make a string binder and replace all the unknow falt with unicode
-            rtfStr.Replace("Microsoft Sans Serif", "Chanakya");
+            rtf.Replace("Microsoft Sans Serif", "Chanakya");
             // The replace is ordinal over the whole RTF string, font table and body alike, so
             // these names are also rewritten wherever they appear in the document text. After this
             // and the line above, Microsoft Sans Serif text takes the Chanakya branch and
             // LTibetanColorado text takes the Tibetan branch.
-            rtfStr.Replace("LTibetanColorado", "LTibetan");
+            rtf.Replace("LTibetanColorado", "LTibetan");
             // Neither Times name is handled by the branches below, so chunks in this face still go
             // to the red path.
-            rtfStr.Replace("Times-Roman", "Times New Roman");
-            allRtf = rtfStr.ToString();
+            rtf.Replace("Times-Roman", "Times New Roman");
             // The renamed RTF must be loaded back before the loop, because the branches compare
             // SelectionFont.Name against the new names.
-            richTextBox1.Rtf = allRtf;
+            richTextBox1.Rtf = rtf.ToString();
             var allMIX = "";
             // The stopwatch starts after the RTF renaming, so that step is not part of the
             // reported time.
